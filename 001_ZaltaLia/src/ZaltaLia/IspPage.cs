@@ -1,0 +1,11 @@
+namespace ZaltaLia
+{
+    /// <summary>
+    /// One is 0 and Two is 1, so names and values differ.
+    /// </summary>
+    public enum IspPage
+    {
+        One,
+        Two,
+    }
+}
