@@ -1,4 +1,4 @@
-using InnoMakerUsb2CanLib.UsbCan;
+using static InnoMakerUsb2CanLib.UsbCan;
 using System;
 
 namespace ZaltaLia
