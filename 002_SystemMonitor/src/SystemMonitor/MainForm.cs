@@ -1,7 +1,6 @@
 using ZaltaLia;
 
 using SystemMonitor.Controls;
-using SystemMonitor.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -12,6 +12,7 @@ namespace SystemMonitor
 {
     public partial class SequencerUserControl : UserControl
     {
+#if DUPLICATE_OF_SEQUENCERUSERCONTROL_7
         private enum SequencerState
         {
             Ready,
@@ -42,6 +43,7 @@ namespace SystemMonitor
             ChargeTillDone,
             CheckCyclesCount
         };
+#endif
 
         private void dgvPacks_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {

@@ -1,9 +1,7 @@
 using ZaltaLia;
 using System;
 using System.Windows.Forms;
-using static ZaltaLia.HardwareParameters;
 using static ZaltaLia.Bcm;
-using SystemMonitor.Properties;
 using System.Drawing;
 using static SystemMonitor.SequencerUserControl;
 

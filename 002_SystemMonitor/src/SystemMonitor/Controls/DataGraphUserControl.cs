@@ -1,5 +1,4 @@
 using ZaltaLia;
-using SystemMonitor.General;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -5,8 +5,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
-using SystemMonitor.Components;
-using SystemMonitor.Controls.Tables;
 using LinqToDB.Data;
 using Form = System.Windows.Forms.Form;
 using ZaltaLia;

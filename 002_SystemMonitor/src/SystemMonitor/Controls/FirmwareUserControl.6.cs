@@ -272,6 +272,7 @@ namespace SystemMonitor.Controls
             nudExternalCANNode.Value = Program.Pack.ExternalCANIDs.ContainsKey(idHex) ? idHex : 127;
         }
 
+#if DUPLICATE_OF_FIRMWAREUSERCONTROL_DESIGNER
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
@@ -284,6 +285,7 @@ namespace SystemMonitor.Controls
             }
             base.Dispose(disposing);
         }
+#endif
 
         #endregion
     }

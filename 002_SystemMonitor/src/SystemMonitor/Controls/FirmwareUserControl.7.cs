@@ -13,9 +13,6 @@ namespace SystemMonitor.Controls
     using NLog;
     using NLog.LayoutRenderers;
     using Phidgets.Events;
-    using SampleModels;
-    using SystemMonitor.AppServices;
-    using static SystemMonitor.AI.AISliceLayout;
 
     public partial class FirmwareUserControl : UserControl
     {

@@ -28,6 +28,7 @@ namespace SystemMonitor.Controls
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.
         /// </summary>
+#if DUPLICATE_OF_FIRMWAREUSERCONTROL_7
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -578,6 +579,7 @@ namespace SystemMonitor.Controls
             this.ResumeLayout(false);
 
         }
+#endif
 
         #endregion
 

@@ -1,5 +1,4 @@
 using ZaltaLia;
-using SystemMonitor.Utilities;
 using SystemMonitor.ViewModels;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;

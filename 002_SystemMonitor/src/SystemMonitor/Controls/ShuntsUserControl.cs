@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using ZaltaLia;
 using Timer = System.Timers.Timer;
-using SystemMonitor.Properties;
 
 namespace SystemMonitor.Controls
 {
