@@ -9,5 +9,6 @@ namespace ZaltaLia
         Internal,
         CCS,
         ISB,
+        Ccs = CCS,
     }
 }

@@ -14,5 +14,8 @@ namespace ZaltaLia
         ProgramMemory,
         ReadMemory,
         StartApplication,
+        SelectMemoryAndPage = SelectMemory,
+        ClearMemory = EraseMemory,
+        Program = ProgramMemory,
     }
 }

@@ -7,5 +7,7 @@ namespace ZaltaLia
     {
         One,
         Two,
+        Page1 = One,
+        Page2 = Two,
     }
 }

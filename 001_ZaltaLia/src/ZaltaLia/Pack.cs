@@ -2112,7 +2112,7 @@ namespace ZaltaLia
         /// 1 upward, and byte 7 is forced to 0xFB. The default target is the current BCM's TX id.
         /// Unknown command names still send a frame containing only 0xFB.
         /// </summary>
-        public virtual void WriteToCan(string command, ulong data)
+        public virtual void WriteToCan(string command, ulong data = 0)
         {
             ulong buf = 0;
             uint id = CheckTxId(CurrentBcmId);

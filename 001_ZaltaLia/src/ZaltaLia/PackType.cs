@@ -13,5 +13,9 @@ namespace ZaltaLia
         L48     = 6,
         C48     = 7,
         CX      = 8,
+        CAN     = 9,
+        EC3     = 10,
+        EC3H    = 11,
+        Fts     = 12,
     }
 }

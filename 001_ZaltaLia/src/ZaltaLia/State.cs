@@ -8,5 +8,8 @@ namespace ZaltaLia
         Unknown     = -1,
         Disabled    = 0,
         Enabled     = 1,
+        On          = Enabled,
+        Off         = Disabled,
+        ON          = Enabled,
     }
 }

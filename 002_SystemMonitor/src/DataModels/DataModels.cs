@@ -58,7 +58,7 @@ namespace DataModels
 		/// <summary>
 		/// FK_cycler_logs_LogFileId_log_files_Id
 		/// </summary>
-		[Association(ThisKey="LogFileId", OtherKey="Id", CanBeNull=false, Relationship=Relationship.ManyToOne, KeyName="FK_cycler_logs_LogFileId_log_files_Id", BackReferenceName="cyclerlogsLogFileIdlogfilesIds")]
+		[Association(ThisKey="LogFileId", OtherKey="Id", CanBeNull=false)]
 		public LogFile cyclerlogsLogFileIdlogfilesId { get; set; }
 
 		#endregion
@@ -90,7 +90,7 @@ namespace DataModels
 		/// <summary>
 		/// FK_cycler_logs_LogFileId_log_files_Id_BackReference
 		/// </summary>
-		[Association(ThisKey="Id", OtherKey="LogFileId", CanBeNull=true, Relationship=Relationship.OneToMany, IsBackReference=true)]
+		[Association(ThisKey="Id", OtherKey="LogFileId", CanBeNull=true)]
 		public IEnumerable<CyclerLog> cyclerlogsLogFileIdlogfilesIds { get; set; }
 
 		#endregion

@@ -73,7 +73,7 @@ namespace SystemMonitor
                     double unixStartTimestamp = 0;
                     csv.Configuration.Delimiter = Settings.CyclerGraphDataDelimiter;
                     csv.Configuration.RegisterClassMap<DataMap>();
-                    csv.Configuration.WillThrowOnMissingField = false;
+                    csv.Configuration.MissingFieldFound = null;
                     // The model is the first capital letter followed by one or two digits found in
                     // the file name. L48 skips the 1C2 module columns. M36 adds the third 1C2
                     // module. X48 and L48 add boards 102 and 112, and X48 adds 122. Any other
@@ -1094,10 +1094,19 @@ namespace SystemMonitor
         }
 
         /// <summary>
+        /// The hover tooltip: the curve's name with the point's time and value.
+        /// </summary>
+        private string OnPointValueEvent(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)
+        {
+            PointPair point = curve[iPt];
+            return string.Format("{0}: {1:0.###} at {2:0} s", curve.Label.Text, point.Y, point.X);
+        }
+
+        /// <summary>
         /// Maps each Data property to a fixed column index. The Map calls must stay in the same
         /// order as the file's columns: inserting or moving one shifts every later index.
         /// </summary>
-        public sealed class DataMap : CsvClassMap<Data>
+        public sealed class DataMap : ClassMap<Data>
         {
             public DataMap()
             {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static ZaltaLia.Settings;
+using static SystemMonitor.Settings;
 
 namespace SystemMonitor
 {
@@ -180,10 +180,10 @@ namespace SystemMonitor
 			{
 				switch (Globals.TemperatureUnit)
 				{
-					case Globals.TempUnit.Celsius:
+					case TemperatureUnit.Celsius:
 						return Celcius(temperature) + " °C";
 
-					case Globals.TempUnit.Fahrenheit:
+					case TemperatureUnit.Fahrenheit:
 					default:
 						return temperature + " °F";
 				}

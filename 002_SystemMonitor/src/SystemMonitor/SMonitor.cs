@@ -14,7 +14,7 @@ namespace SystemMonitor
         private int _DataReaderTimerState = 0;
         private int _DataReaderTimerSubState = 0;
 
-        public SMonitor(Settings settings) : base(settings)
+        public SMonitor(ZaltaLia.Settings settings) : base(settings)
         {
             // A 500 ms tick spaces successive CAN requests. The Windows Forms timer raises Tick on
             // the UI thread.

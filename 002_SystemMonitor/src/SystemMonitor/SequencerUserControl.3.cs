@@ -117,7 +117,7 @@ namespace SystemMonitor
                                         // capacity is a valid main capacity. RevertCapacity
                                         // converts it back after the first full discharge.
                                         if (_MaxMeasurmentOn && Helpers.IsPackMainCapacityValid(Program.Pack.Bcms[Program.Pack.CurrentBcmId].PackCapacity))
-                                            Program.Pack.WriteToCan("changePackSize", Helpers.GetPackMaxCapacityByMainCapacity(Program.Pack.Bcms[Program.Pack.CurrentBcmId].PackCapacity));
+                                            Program.Pack.WriteToCan("changePackSize", (ulong)Helpers.GetPackMaxCapacityByMainCapacity(Program.Pack.Bcms[Program.Pack.CurrentBcmId].PackCapacity));
 
                                         _CycleContactorState++;
                                     }
@@ -1628,7 +1628,7 @@ namespace SystemMonitor
                                             // current capacity is recognised as a valid max
                                             // capacity. Otherwise the pack size is left unchanged.
                                             if (Helpers.IsPackMaxCapacityValid(Program.Pack.Bcms[Program.Pack.CurrentBcmId].PackCapacity))
-                                                Program.Pack.WriteToCan("changePackSize", Helpers.GetPackMainCapacityByMaxCapacity(Program.Pack.Bcms[Program.Pack.CurrentBcmId].PackCapacity));
+                                                Program.Pack.WriteToCan("changePackSize", (ulong)Helpers.GetPackMainCapacityByMaxCapacity(Program.Pack.Bcms[Program.Pack.CurrentBcmId].PackCapacity));
                                         }
 
                                         if (Internal && _NextIntCharge != null) _NextIntCharge.Checked = false;

@@ -430,7 +430,7 @@ namespace SystemMonitor.Controls
             _QaChecklistItems["ExternalCANBaudrate"].Value = bcm.ExternalCANBaudrate.ToString().Remove(0,1);
             _QaChecklistItems["Firmware"].Value = bcm.FirmwareVersion.ToFirmwareString();
             _QaChecklistItems["BoardTemperatureMax"].Value = bcm.BoardTemperature.ToString();
-            _QaChecklistItems["SleepMode"].Value = (bcm.SleepModeState >= SleepModeState.Armed).ToEnabledDisabled();
+            _QaChecklistItems["SleepMode"].Value = (bcm.SleepModeState >= SleepMode.Sleeping).ToEnabledDisabled();
             _QaChecklistItems["ThermalCalibrationOffsetTolerance"].Value = String.Join(", ", bcm.TemperatureCompensations.Select(t => t.Item2).ToArray());
             _QaChecklistItems["DeltaQExternalCan"].Value = bcm.ExternalCan.ToString();
             _QaChecklistItems["LedTriggerLevels"].Value = string.Join(", ", bcm.LedTriggerLevels);
