@@ -439,7 +439,7 @@ namespace SystemMonitor.Controls
             this.lblCommFlag.AutoSize = true;
             this.lblCommFlag.Location = new System.Drawing.Point(29, 21);
             this.lblCommFlag.Name = "lblCommFlag";
-            this.lblCommFlag.Size = new System.Drawing.Size(33, 13);
+            this.lblCommFlag.Size = new System.Drawing.Size(26, 13);
             this.lblCommFlag.TabIndex = 346;
             this.lblCommFlag.Text = "Comm";
             // 
@@ -460,7 +460,7 @@ namespace SystemMonitor.Controls
             this.lblSoCFlag.AutoSize = true;
             this.lblSoCFlag.Location = new System.Drawing.Point(29, 40);
             this.lblSoCFlag.Name = "lblSoCFlag";
-            this.lblSoCFlag.Size = new System.Drawing.Size(27, 13);
+            this.lblSoCFlag.Size = new System.Drawing.Size(20, 13);
             this.lblSoCFlag.TabIndex = 348;
             this.lblSoCFlag.Text = "SoC";
             // 
@@ -481,7 +481,7 @@ namespace SystemMonitor.Controls
             this.lblTempFlag.AutoSize = true;
             this.lblTempFlag.Location = new System.Drawing.Point(29, 59);
             this.lblTempFlag.Name = "lblTempFlag";
-            this.lblTempFlag.Size = new System.Drawing.Size(33, 13);
+            this.lblTempFlag.Size = new System.Drawing.Size(26, 13);
             this.lblTempFlag.TabIndex = 350;
             this.lblTempFlag.Text = "Temp";
             // 
@@ -502,7 +502,7 @@ namespace SystemMonitor.Controls
             this.lblVoltHighFlag.AutoSize = true;
             this.lblVoltHighFlag.Location = new System.Drawing.Point(29, 78);
             this.lblVoltHighFlag.Name = "lblVoltHighFlag";
-            this.lblVoltHighFlag.Size = new System.Drawing.Size(63, 13);
+            this.lblVoltHighFlag.Size = new System.Drawing.Size(54, 13);
             this.lblVoltHighFlag.TabIndex = 352;
             this.lblVoltHighFlag.Text = "Volt High";
             // 
@@ -523,7 +523,7 @@ namespace SystemMonitor.Controls
             this.lblCurrentFlag.AutoSize = true;
             this.lblCurrentFlag.Location = new System.Drawing.Point(29, 97);
             this.lblCurrentFlag.Name = "lblCurrentFlag";
-            this.lblCurrentFlag.Size = new System.Drawing.Size(51, 13);
+            this.lblCurrentFlag.Size = new System.Drawing.Size(43, 13);
             this.lblCurrentFlag.TabIndex = 354;
             this.lblCurrentFlag.Text = "Current";
             // 
@@ -544,7 +544,7 @@ namespace SystemMonitor.Controls
             this.lblChargingFlag.AutoSize = true;
             this.lblChargingFlag.Location = new System.Drawing.Point(29, 116);
             this.lblChargingFlag.Name = "lblChargingFlag";
-            this.lblChargingFlag.Size = new System.Drawing.Size(57, 13);
+            this.lblChargingFlag.Size = new System.Drawing.Size(48, 13);
             this.lblChargingFlag.TabIndex = 356;
             this.lblChargingFlag.Text = "Charging";
             // 
@@ -565,7 +565,7 @@ namespace SystemMonitor.Controls
             this.lblHardwareFlag.AutoSize = true;
             this.lblHardwareFlag.Location = new System.Drawing.Point(29, 135);
             this.lblHardwareFlag.Name = "lblHardwareFlag";
-            this.lblHardwareFlag.Size = new System.Drawing.Size(57, 13);
+            this.lblHardwareFlag.Size = new System.Drawing.Size(48, 13);
             this.lblHardwareFlag.TabIndex = 358;
             this.lblHardwareFlag.Text = "Hardware";
             // 
@@ -586,7 +586,7 @@ namespace SystemMonitor.Controls
             this.lblACFlag.AutoSize = true;
             this.lblACFlag.Location = new System.Drawing.Point(29, 154);
             this.lblACFlag.Name = "lblACFlag";
-            this.lblACFlag.Size = new System.Drawing.Size(21, 13);
+            this.lblACFlag.Size = new System.Drawing.Size(15, 13);
             this.lblACFlag.TabIndex = 360;
             this.lblACFlag.Text = "AC";
             // 
@@ -607,7 +607,7 @@ namespace SystemMonitor.Controls
             this.lblSleepFlag.AutoSize = true;
             this.lblSleepFlag.Location = new System.Drawing.Point(29, 173);
             this.lblSleepFlag.Name = "lblSleepFlag";
-            this.lblSleepFlag.Size = new System.Drawing.Size(39, 13);
+            this.lblSleepFlag.Size = new System.Drawing.Size(32, 13);
             this.lblSleepFlag.TabIndex = 362;
             this.lblSleepFlag.Text = "Sleep";
             // 
@@ -628,7 +628,7 @@ namespace SystemMonitor.Controls
             this.lblVoltLowFlag.AutoSize = true;
             this.lblVoltLowFlag.Location = new System.Drawing.Point(29, 192);
             this.lblVoltLowFlag.Name = "lblVoltLowFlag";
-            this.lblVoltLowFlag.Size = new System.Drawing.Size(57, 13);
+            this.lblVoltLowFlag.Size = new System.Drawing.Size(48, 13);
             this.lblVoltLowFlag.TabIndex = 364;
             this.lblVoltLowFlag.Text = "Volt Low";
             // 
@@ -649,7 +649,7 @@ namespace SystemMonitor.Controls
             this.lblVoltageHighMax.AutoSize = true;
             this.lblVoltageHighMax.Location = new System.Drawing.Point(29, 211);
             this.lblVoltageHighMax.Name = "lblVoltageHighMax";
-            this.lblVoltageHighMax.Size = new System.Drawing.Size(105, 13);
+            this.lblVoltageHighMax.Size = new System.Drawing.Size(93, 13);
             this.lblVoltageHighMax.TabIndex = 366;
             this.lblVoltageHighMax.Text = "Voltage High Max";
             // 
@@ -670,7 +670,7 @@ namespace SystemMonitor.Controls
             this.lblIntegritySignal.AutoSize = true;
             this.lblIntegritySignal.Location = new System.Drawing.Point(29, 230);
             this.lblIntegritySignal.Name = "lblIntegritySignal";
-            this.lblIntegritySignal.Size = new System.Drawing.Size(105, 13);
+            this.lblIntegritySignal.Size = new System.Drawing.Size(93, 13);
             this.lblIntegritySignal.TabIndex = 368;
             this.lblIntegritySignal.Text = "Integrity Signal";
             // 
@@ -691,7 +691,7 @@ namespace SystemMonitor.Controls
             this.lblEwsLatched.AutoSize = true;
             this.lblEwsLatched.Location = new System.Drawing.Point(29, 249);
             this.lblEwsLatched.Name = "lblEwsLatched";
-            this.lblEwsLatched.Size = new System.Drawing.Size(75, 13);
+            this.lblEwsLatched.Size = new System.Drawing.Size(65, 13);
             this.lblEwsLatched.TabIndex = 370;
             this.lblEwsLatched.Text = "EWS Latched";
             // 
@@ -721,7 +721,7 @@ namespace SystemMonitor.Controls
             this.gbSafetyViolations.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.gbSafetyViolations.Location = new System.Drawing.Point(919, 250);
             this.gbSafetyViolations.Name = "gbSafetyViolations";
-            this.gbSafetyViolations.Size = new System.Drawing.Size(160, 216);
+            this.gbSafetyViolations.Size = new System.Drawing.Size(170, 216);
             this.gbSafetyViolations.TabIndex = 371;
             this.gbSafetyViolations.TabStop = false;
             this.gbSafetyViolations.Text = "Safety Violations";
@@ -743,7 +743,7 @@ namespace SystemMonitor.Controls
             this.lblDivBy0.AutoSize = true;
             this.lblDivBy0.Location = new System.Drawing.Point(29, 21);
             this.lblDivBy0.Name = "lblDivBy0";
-            this.lblDivBy0.Size = new System.Drawing.Size(57, 13);
+            this.lblDivBy0.Size = new System.Drawing.Size(48, 13);
             this.lblDivBy0.TabIndex = 373;
             this.lblDivBy0.Text = "Div By 0";
             // 
@@ -764,7 +764,7 @@ namespace SystemMonitor.Controls
             this.lblWeldedContact.AutoSize = true;
             this.lblWeldedContact.Location = new System.Drawing.Point(29, 40);
             this.lblWeldedContact.Name = "lblWeldedContact";
-            this.lblWeldedContact.Size = new System.Drawing.Size(93, 13);
+            this.lblWeldedContact.Size = new System.Drawing.Size(82, 13);
             this.lblWeldedContact.TabIndex = 375;
             this.lblWeldedContact.Text = "Welded Contact";
             // 
@@ -785,7 +785,7 @@ namespace SystemMonitor.Controls
             this.lblFlashCRCFail.AutoSize = true;
             this.lblFlashCRCFail.Location = new System.Drawing.Point(29, 59);
             this.lblFlashCRCFail.Name = "lblFlashCRCFail";
-            this.lblFlashCRCFail.Size = new System.Drawing.Size(93, 13);
+            this.lblFlashCRCFail.Size = new System.Drawing.Size(82, 13);
             this.lblFlashCRCFail.TabIndex = 377;
             this.lblFlashCRCFail.Text = "Flash CRC Fail";
             // 
@@ -806,7 +806,7 @@ namespace SystemMonitor.Controls
             this.lblVolatileMem.AutoSize = true;
             this.lblVolatileMem.Location = new System.Drawing.Point(29, 78);
             this.lblVolatileMem.Name = "lblVolatileMem";
-            this.lblVolatileMem.Size = new System.Drawing.Size(81, 13);
+            this.lblVolatileMem.Size = new System.Drawing.Size(71, 13);
             this.lblVolatileMem.TabIndex = 379;
             this.lblVolatileMem.Text = "Volatile Mem";
             // 
@@ -827,7 +827,7 @@ namespace SystemMonitor.Controls
             this.lblStackOverrun.AutoSize = true;
             this.lblStackOverrun.Location = new System.Drawing.Point(29, 97);
             this.lblStackOverrun.Name = "lblStackOverrun";
-            this.lblStackOverrun.Size = new System.Drawing.Size(87, 13);
+            this.lblStackOverrun.Size = new System.Drawing.Size(76, 13);
             this.lblStackOverrun.TabIndex = 381;
             this.lblStackOverrun.Text = "Stack Overrun";
             // 
@@ -848,7 +848,7 @@ namespace SystemMonitor.Controls
             this.lblCrystalError.AutoSize = true;
             this.lblCrystalError.Location = new System.Drawing.Point(29, 116);
             this.lblCrystalError.Name = "lblCrystalError";
-            this.lblCrystalError.Size = new System.Drawing.Size(87, 13);
+            this.lblCrystalError.Size = new System.Drawing.Size(76, 13);
             this.lblCrystalError.TabIndex = 383;
             this.lblCrystalError.Text = "Crystal Error";
             // 
@@ -869,7 +869,7 @@ namespace SystemMonitor.Controls
             this.lblFlashCRCAddrInvalid.AutoSize = true;
             this.lblFlashCRCAddrInvalid.Location = new System.Drawing.Point(29, 135);
             this.lblFlashCRCAddrInvalid.Name = "lblFlashCRCAddrInvalid";
-            this.lblFlashCRCAddrInvalid.Size = new System.Drawing.Size(141, 13);
+            this.lblFlashCRCAddrInvalid.Size = new System.Drawing.Size(127, 13);
             this.lblFlashCRCAddrInvalid.TabIndex = 385;
             this.lblFlashCRCAddrInvalid.Text = "Flash CRC Addr Invalid";
             // 
@@ -890,7 +890,7 @@ namespace SystemMonitor.Controls
             this.lblNodeDropoff.AutoSize = true;
             this.lblNodeDropoff.Location = new System.Drawing.Point(29, 154);
             this.lblNodeDropoff.Name = "lblNodeDropoff";
-            this.lblNodeDropoff.Size = new System.Drawing.Size(81, 13);
+            this.lblNodeDropoff.Size = new System.Drawing.Size(71, 13);
             this.lblNodeDropoff.TabIndex = 387;
             this.lblNodeDropoff.Text = "Node Dropoff";
             // 
@@ -911,7 +911,7 @@ namespace SystemMonitor.Controls
             this.lblOverDischarged.AutoSize = true;
             this.lblOverDischarged.Location = new System.Drawing.Point(29, 173);
             this.lblOverDischarged.Name = "lblOverDischarged";
-            this.lblOverDischarged.Size = new System.Drawing.Size(99, 13);
+            this.lblOverDischarged.Size = new System.Drawing.Size(88, 13);
             this.lblOverDischarged.TabIndex = 389;
             this.lblOverDischarged.Text = "Over Discharged";
             // 
@@ -932,7 +932,7 @@ namespace SystemMonitor.Controls
             this.label43.AutoSize = true;
             this.label43.Location = new System.Drawing.Point(29, 192);
             this.label43.Name = "label43";
-            this.label43.Size = new System.Drawing.Size(81, 13);
+            this.label43.Size = new System.Drawing.Size(71, 13);
             this.label43.TabIndex = 391;
             this.label43.Text = "Violation 10";
             // 
@@ -993,7 +993,7 @@ namespace SystemMonitor.Controls
             this.lblChargerDetectLevel.AutoSize = true;
             this.lblChargerDetectLevel.Location = new System.Drawing.Point(151, 73);
             this.lblChargerDetectLevel.Name = "lblChargerDetectLevel";
-            this.lblChargerDetectLevel.Size = new System.Drawing.Size(39, 13);
+            this.lblChargerDetectLevel.Size = new System.Drawing.Size(37, 13);
             this.lblChargerDetectLevel.TabIndex = 396;
             this.lblChargerDetectLevel.Text = "N/A V";
             // 
@@ -1002,7 +1002,7 @@ namespace SystemMonitor.Controls
             this.lblChargerDetectDebounce.AutoSize = true;
             this.lblChargerDetectDebounce.Location = new System.Drawing.Point(151, 99);
             this.lblChargerDetectDebounce.Name = "lblChargerDetectDebounce";
-            this.lblChargerDetectDebounce.Size = new System.Drawing.Size(39, 13);
+            this.lblChargerDetectDebounce.Size = new System.Drawing.Size(35, 13);
             this.lblChargerDetectDebounce.TabIndex = 397;
             this.lblChargerDetectDebounce.Text = "N/A s";
             // 
