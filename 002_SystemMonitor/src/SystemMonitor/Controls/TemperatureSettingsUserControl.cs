@@ -352,7 +352,7 @@ namespace SystemMonitor.Controls
             } //end if
         }
 
-        private void btnCalibrateTempCompTable_Click(object sender, EventArgs e)
+        internal void btnCalibrateTempCompTable_Click(object sender, EventArgs e)
         {
             var confirmation = MessageBox.Show("Are you sure you want to calibrate current sensor and fill in temp comp table",
                 Settings.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
