@@ -21,6 +21,8 @@ namespace Tests
 
         public TransportTests()
         {
+            Environment.SetEnvironmentVariable("PCAN_BUS", null);
+            Environment.SetEnvironmentVariable("INNOMAKER_BUS", null);
             File.WriteAllText(_Bus, "< 1C2 4B 00 19 4B 00 00 00 08\n< 7E0 01 02 03 04 05 06 07 08\n> 5C2 CE .. .. .. .. .. .. FB\n< 1C2 11 22 33 44 55 66 77 88\n");
         }
 
