@@ -429,8 +429,10 @@ namespace SystemMonitor.Controls
 
                 case PowerShuntTest.shuntcell7on:
                     // Cells 7 and 8 get an extra 5 s pause before their starting temperature is
-                    // taken.
+                    // taken. The timer is stopped meanwhile, so no tick re-enters this step.
+                    powerTestTimer.Stop();
                     await Program.Sleep(5000);
+                    powerTestTimer.Start();
                     boardTempIncrease = Program.Pack.Bcms[Program.Pack.CurrentBcmId].BoardTemperature + 2;
                     await Program.Sleep(100);
                     Program.Pack.SetQuantumValues(2, 6, 4);
@@ -447,7 +449,9 @@ namespace SystemMonitor.Controls
                     break;
 
                 case PowerShuntTest.shuntcell8on:
+                    powerTestTimer.Stop();
                     await Program.Sleep(5000);
+                    powerTestTimer.Start();
                     boardTempIncrease = Program.Pack.Bcms[Program.Pack.CurrentBcmId].BoardTemperature + 2;
                     await Program.Sleep(100);
                     Program.Pack.SetQuantumValues(2, 7, 4);
