@@ -90,6 +90,7 @@ namespace Tests
                 Assert.Equal("Normal", _App.Ui(() => _App.Get<ComboBox>(ccs, "cbxSensorPolarity").Text));
                 Assert.True(_App.WaitFor(() => _App.Get<TextBox>(ccs, "txtFirmware").Text == "2.0.1.0"));
                 Assert.True(_App.WaitFor(() => _App.Get<TextBox>(ccs, "txtCurrent").Text == "2.5"));
+                Assert.Equal("-1 °C", _App.Ui(() => _App.Get<TextBox>(ccs, "txtCcsTemp").Text));
                 // The table is read 50 ms after the settings, by then on the new-firmware id.
                 Assert.True(_App.WaitFor(() => WasSent("5C4 8C 00")));
                 Assert.True(_App.WaitFor(() => _App.Get<RichTextBox>(ccs, "rtbTempComps").Text.Contains("3\t-10")));
@@ -245,13 +246,98 @@ namespace Tests
                     Nud("nudHighestChargeTempWarning").Value = 60;
                     Nud("nudLowestChargeTempCutoff").Value = -25;
                     Nud("nudLowestChargeTempChug").Value = -20;
-                    Nud("nudLowestChargeTempWarning").Value = -20;
+                    Nud("nudLowestChargeTempWarning").Value = -15;
                 });
                 _App.ClearSent();
                 _App.Call(temperature, "btnSetChargeTemp_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "5C2 76 78 73 6E 19 1E 1E FB", "5C2 A2 00 00 00 00 00 00 FB" }, _App.Sent.Take(2));
+                Assert.Equal(new[] { "5C2 76 78 73 6E 19 1E 23 FB", "5C2 A2 00 00 00 00 00 00 FB" }, _App.Sent.Take(2));
                 Assert.True(_App.WaitFor(() => Nud("nudHighestChargeTempCutoff").Value == 40 && Nud("nudLowestChargeTempCutoff").Value == -10));
                 Assert.Equal(0, _App.Ui(() => Nud("nudLowestChargeTempWarning").Value));
+            }
+        }
+
+        [Fact]
+        public void TemperatureSettingsOutOfOrderAreCorrectedOrRefused()
+        {
+            var temperature = Uc<Control>("ucTemperature");
+            NumericUpDown Nud(string name) => _App.Get<NumericUpDown>(temperature, name);
+            using (Show("tpTemperature"))
+            {
+                // Heater off not above on: off becomes on + 1, with a warning; cooler on not above
+                // off: on becomes off + 2.
+                _App.Ui(() =>
+                {
+                    _App.Get<ComboBox>(temperature, "cbxTempControlMode").SelectedIndex = 1;
+                    _App.Get<ComboBox>(temperature, "cbxTempControlSetting").SelectedIndex = 0;
+                    Nud("nudHeaterTurnOnTemp").Value = 40;
+                    Nud("nudHeaterTurnOffTemp").Value = 40;
+                    Nud("nudChargerOnTurnOnTemp").Value = 30;
+                    Nud("nudChargerOnTurnOffTemp").Value = 35;
+                    Nud("nudTempControlTurnOffSoc").Value = 20;
+                    Nud("nudCoolerOnTemp").Value = 90;
+                    Nud("nudCoolerOffTemp").Value = 93;
+                });
+                lock (_App.Dialogs) _App.Dialogs.Clear();
+                _App.ClearSent();
+                _App.Call(temperature, "btnSendTempControlSettings_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "5C2 C4 01 5A 5B 50 55 14 FB", "5C2 7B 00 91 8F 00 00 00 FB" }, _App.Sent);
+                // (Under Mono the message box texts are not readable, only titles and buttons.)
+                Assert.True(_App.WaitFor(() => _App.Dialogs.Count == 2));
+                Assert.All(_App.Dialogs, d => Assert.Equal("System Monitor: OK", d));
+
+                // Limits out of order: an error and no frame. Equal neighbours are refused too.
+                _App.Ui(() =>
+                {
+                    Nud("nudHighestDischargeTempCutoff").Value = 50;
+                    Nud("nudHighestDischargeTempChug").Value = 55;
+                    Nud("nudHighestDischargeTempWarning").Value = 45;
+                    Nud("nudLowestDischargeTempCutoff").Value = -20;
+                    Nud("nudLowestDischargeTempChug").Value = -15;
+                    Nud("nudLowestDischargeTempWarning").Value = -10;
+                    Nud("nudHighestChargeTempCutoff").Value = 70;
+                    Nud("nudHighestChargeTempChug").Value = 65;
+                    Nud("nudHighestChargeTempWarning").Value = 60;
+                    Nud("nudLowestChargeTempCutoff").Value = -25;
+                    Nud("nudLowestChargeTempChug").Value = -20;
+                    Nud("nudLowestChargeTempWarning").Value = -20;
+                });
+                lock (_App.Dialogs) _App.Dialogs.Clear();
+                _App.ClearSent();
+                _App.Call(temperature, "btnSetDischargeTemp_Click", null, EventArgs.Empty);
+                Assert.True(_App.WaitFor(() => _App.Dialogs.Count == 1));
+                _App.Call(temperature, "btnSetChargeTemp_Click", null, EventArgs.Empty);
+                Assert.True(_App.WaitFor(() => _App.Dialogs.Count == 2));
+                Assert.All(_App.Dialogs, d => Assert.Equal("Temperature Settings: OK", d));
+                Assert.Empty(_App.Sent);
+            }
+        }
+
+        [Fact]
+        public void TempCompTablesOutOfRangeAreRefusedWithoutAFrame()
+        {
+            var temperature = Uc<Control>("ucTemperature");
+            var ccs = CcsTab();
+            using (AnswerYes())
+            {
+                lock (_App.Dialogs) _App.Dialogs.Clear();
+                _App.ClearSent();
+                _App.Ui(() => _App.Get<RichTextBox>(temperature, "rtbTempComps").Text = "3\t10\n25\t10\n");
+                _App.Call(temperature, "btnFillTempCompTable_Click", null, EventArgs.Empty);
+                // The confirmation, then the error.
+                Assert.True(_App.WaitFor(() => _App.Dialogs.Count == 2));
+                Assert.Equal("System Monitor: OK", _App.Dialogs[1]);
+
+                // CCS: the offset pushes the value past the 16-bit range.
+                _App.Ui(() =>
+                {
+                    _App.Get<RichTextBox>(ccs, "rtbTempComps").Text = "3\t32760\n";
+                    _App.Get<NumericUpDown>(ccs, "nudTempCompsOffset").Value = 10;
+                });
+                Assert.ThrowsAny<Exception>(() => _App.Call(ccs, "btnFillTempCompTable_Click", null, EventArgs.Empty));
+                _App.Ui(() => _App.Get<NumericUpDown>(ccs, "nudTempCompsOffset").Value = 0);
+                Assert.True(_App.WaitFor(() => _App.Dialogs.Count == 4));
+                Assert.Equal("System Monitor: OK", _App.Dialogs[3]);
+                Assert.DoesNotContain(_App.Sent, l => l.Contains(" 8B "));
             }
         }
 

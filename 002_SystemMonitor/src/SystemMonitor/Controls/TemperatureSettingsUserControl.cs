@@ -470,9 +470,7 @@ namespace SystemMonitor.Controls
 
             if (nudHighestChargeTempCutoff.Value <= nudHighestChargeTempChug.Value || nudHighestChargeTempChug.Value <= nudHighestChargeTempWarning.Value)
                 errors.Add("The Charge Highest Temperature values must be in descending sequence and at least 1 degree apart.");
-            // The lowest Chug-to-Warning check uses ">" here, so equal Chug and Warning pass for
-            // charge.
-            if (nudLowestChargeTempCutoff.Value >= nudLowestChargeTempChug.Value || nudLowestChargeTempChug.Value > nudLowestChargeTempWarning.Value)
+            if (nudLowestChargeTempCutoff.Value >= nudLowestChargeTempChug.Value || nudLowestChargeTempChug.Value >= nudLowestChargeTempWarning.Value)
                 errors.Add("The Charge Lowest Temperature values must be in ascending sequence and at least 1 degree apart.");
 
             if (errors.Count > 0)
