@@ -126,6 +126,7 @@ namespace Tests
                     read += stream.Read(wire, read, 6 - read);
                 }
                 Assert.Equal(new byte[] { 0x23, 0x01, 2, 1, 2, 0xFF }, wire);
+                Assert.Equal(1, relay.Written);
             }
             finally
             {
@@ -141,6 +142,8 @@ namespace Tests
         public class Relay : MarshalByRefObject
         {
             private PeakCan _Can;
+
+            public int Written { get; private set; }
             private readonly BlockingCollection<string> _Received = new BlockingCollection<string>();
 
             public void Start()
@@ -148,7 +151,7 @@ namespace Tests
                 _Can = new PeakCan(10)
                 {
                     MessageReceived = m => _Received.Add(m.ID.ToString("X3") + string.Concat(m.Data.Select(b => " " + b.ToString("X2")))),
-                    MessageWritten = m => { },
+                    MessageWritten = m => Written++,
                 };
                 Task.Run(() => _Can.Connect(TPCANBaudrate.PCAN_BAUD_125K));
             }

@@ -691,7 +691,6 @@ namespace ZaltaLia
                 string outputString = BitConverter.ToString(message.Data);
                 Console.WriteLine("Sent: {0:X} data: {1}", SendID, outputString);
             }
-            this.MessageWritten.Invoke(message);
         }
 
         /// <summary>
