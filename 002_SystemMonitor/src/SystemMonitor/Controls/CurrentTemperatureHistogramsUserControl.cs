@@ -34,7 +34,7 @@ namespace SystemMonitor.Controls
 
             // Graph bar - Temperature
             zgcTemperatureHistogram.GraphPane.Title.Text = "Lifetime Temperature";
-            zgcTemperatureHistogram.GraphPane.XAxis.Title.Text = "Temperature (F)";
+            zgcTemperatureHistogram.GraphPane.XAxis.Title.Text = "Temperature (C)";
             zgcTemperatureHistogram.GraphPane.YAxis.Title.Text = "Count";
 
             TemperaturePointPairList = new PointPairList();
@@ -114,7 +114,7 @@ namespace SystemMonitor.Controls
                     return string.Format("Current = {0} A, Count = {1}", curve[iPt].X, curve[iPt].Y);
 
                 case "Temperature":
-                    return string.Format("Temperature = {0} F, Count = {1}", curve[iPt].X, curve[iPt].Y);
+                    return string.Format("Temperature = {0} C, Count = {1}", curve[iPt].X, curve[iPt].Y);
 
                 default:
                     return "";
