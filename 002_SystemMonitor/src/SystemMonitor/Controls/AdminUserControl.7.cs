@@ -31,15 +31,10 @@ namespace SystemMonitor.Controls
             131072});
             this.nudOverDischargeVoltage.Location = new System.Drawing.Point(72, 16);
             this.nudOverDischargeVoltage.Maximum = new decimal(new int[] {
-            455,
+            65535,
             0,
             0,
             131072});
-            this.nudOverDischargeVoltage.Minimum = new decimal(new int[] {
-            1,
-            0,
-            0,
-            0});
             this.nudOverDischargeVoltage.Name = "nudOverDischargeVoltage";
             this.nudOverDischargeVoltage.Size = new System.Drawing.Size(63, 20);
             this.nudOverDischargeVoltage.TabIndex = 312;
