@@ -381,6 +381,17 @@ namespace Tests
                 Assert.Equal(new[] { "5C2 E4 FF 01 00 00 00 00 FB", "5C2 A2 00 00 00 00 00 00 FB" }, _App.Sent.Take(2));
                 Assert.True(_App.WaitFor(() => !thermistor9.Checked));
 
+                // An EC3 pack switches thermistors in pairs: 1 takes 2 with it.
+                _App.Feed("< 1C2 0A 01 00 00 00 00 00 28");
+                Assert.True(_App.WaitFor(() => SystemMonitor.Program.Pack.Bcms[0x1C2].PackType == ZaltaLia.PackType.EC3));
+                var thermistor1 = _App.Get<CheckBox>(temperature, "chbThermistor1");
+                _App.ClearSent();
+                _App.Ui(() => thermistor1.Checked = false);
+                _App.Call(temperature, "chbThermistor_Click", thermistor1, EventArgs.Empty);
+                _App.Feed("< 1C2 02 01 00 00 00 00 00 28");
+                Assert.Equal("5C2 E4 FC 00 00 00 00 00 FB", _App.Sent[0]);
+                Assert.True(_App.WaitFor(() => thermistor1.Checked && SystemMonitor.Program.Pack.Bcms[0x1C2].PackType == ZaltaLia.PackType.M24));
+
                 _App.Ui(() =>
                 {
                     for (int bms = 1; bms <= 3; bms++)
