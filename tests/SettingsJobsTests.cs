@@ -49,7 +49,10 @@ namespace Tests
 
         private static bool _CcsPlayed;
 
-        /// <summary>A CCS on the bus (2.5 A, 30 °C) answering A2 with its settings (firmware 2.0.1) and 8C with its table.</summary>
+        /// <summary>
+        /// A CCS on the bus (2.5 A, 30 °C) answering A2 with its settings (firmware 2.0.1) and 8C
+        /// with its table. The first call shows the CCS tab, whose loading reads the CCS.
+        /// </summary>
         private Control CcsTab()
         {
             if (!_CcsPlayed)
@@ -62,9 +65,21 @@ namespace Tests
                     "< 1C4 00 00 00 00 01 00 00 95",
                     "< 1C4 00 00 30 39 00 00 00 AD",
                     "< 1C4 02 00 01 00 00 00 00 7D",
+                    "> 1C4 8C",
+                    "< 1C4 00 03 00 F6 FF 00 00 3A",
                     "> 5C4 8C",
                     "< 1C4 00 03 00 F6 FF 00 00 3A");
                 Assert.True(_App.WaitFor(() => SystemMonitor.Program.Pack.Ccses.ContainsKey(0x1C4)));
+                _App.ClearSent();
+                using (Show("tpCcs"))
+                {
+                    // Settings first; the table 50 ms later, on 0x5C4 once the firmware reply is in.
+                    Assert.True(_App.WaitFor(() => _App.Sent.Length == 2));
+                    Assert.Equal("1C4 A2 00 00 00 00 00 00 FB", _App.Sent[0]);
+                    Assert.Matches("^[15]C4 8C 00 00 00 00 00 00 FB$", _App.Sent[1]);
+                    var table = _App.Get<RichTextBox>(Uc<Control>("ucCcs"), "rtbTempComps");
+                    Assert.True(_App.WaitFor(() => table.Text == "3\t-10\n"));
+                }
             }
             return Uc<Control>("ucCcs");
         }
@@ -84,16 +99,12 @@ namespace Tests
             using (Show("tpCcs"))
             {
                 Assert.True(_App.WaitFor(() => _App.Get<TextBox>(ccs, "txtSerialNo").Text == "12345"));
-                Assert.True(WasSent("1C4 A2 00 00 00 00 00 00 FB"));
                 Assert.True(_App.WaitFor(() => _App.Get<ComboBox>(ccs, "cbxTransducerValue").Text == "300"));
                 Assert.Equal(1.5m, _App.Ui(() => _App.Get<NumericUpDown>(ccs, "nudIgnoreCurrent").Value));
                 Assert.Equal("Normal", _App.Ui(() => _App.Get<ComboBox>(ccs, "cbxSensorPolarity").Text));
                 Assert.True(_App.WaitFor(() => _App.Get<TextBox>(ccs, "txtFirmware").Text == "2.0.1.0"));
                 Assert.True(_App.WaitFor(() => _App.Get<TextBox>(ccs, "txtCurrent").Text == "2.5"));
                 Assert.Equal("-1 °C", _App.Ui(() => _App.Get<TextBox>(ccs, "txtCcsTemp").Text));
-                // The table is read 50 ms after the settings, by then on the new-firmware id.
-                Assert.True(_App.WaitFor(() => WasSent("5C4 8C 00")));
-                Assert.True(_App.WaitFor(() => _App.Get<RichTextBox>(ccs, "rtbTempComps").Text.Contains("3\t-10")));
 
                 // Firmware above 2.0.0 moves the CCS commands to 0x5C4; zero current and the
                 // ignore level stay on 0x1C4.
@@ -522,6 +533,7 @@ namespace Tests
             var timer = _App.Get<Timer>(quantum, "powerTestTimer");
             _App.ClearSent();
             using (Show("tpQuantum"))
+            using (new Restore(() => _App.Ui(() => timer.Interval = 1000)))
             {
                 // A faster clock than the 1 s of the designer keeps the twelve cells within the test time.
                 _App.Ui(() => timer.Interval = 250);
@@ -538,7 +550,6 @@ namespace Tests
                     }
                     return _App.Ui(() => button.Enabled);
                 }, 30000));
-                _App.Ui(() => timer.Interval = 1000);
                 _App.Feed("< 1C2 27 8D 55 4B 00 03 52 08");
                 var sent = _App.Sent;
                 Assert.Equal(new[] { "400 73 4D 00 00 00 00 00 FB", "401 73 4D 00 00 00 00 00 FB", "402 73 4D 00 00 00 00 00 FB" }, sent.Take(3));
@@ -617,6 +628,7 @@ namespace Tests
                 using (var image = System.Drawing.Image.FromFile(file))
                     Assert.Equal(System.Drawing.Imaging.ImageFormat.Png, image.RawFormat);
             }
+            files.ForEach(System.IO.File.Delete);
         }
     }
 }
