@@ -29,6 +29,13 @@ namespace Tests
 
         private T Uc<T>(string field) => _App.Get<T>(_App.Form, field);
 
+        /// <summary>Clicks a button or check box of the control as a user does (raises its Click event).</summary>
+        private void Click(Control owner, string field)
+        {
+            var control = _App.Get<Control>(owner, field);
+            _App.Ui(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
+        }
+
         private bool WasSent(string frame) => _App.Sent.Any(l => l.StartsWith(frame));
 
         /// <summary>Shows the tab as a user does (its control loads on first showing); Dispose goes back.</summary>
@@ -115,12 +122,12 @@ namespace Tests
                     _App.Get<NumericUpDown>(ccs, "nudIgnoreCurrent").Value = 2.0m;
                     _App.Get<TextBox>(ccs, "txtSerialNo").Text = "258";
                 });
-                _App.Call(ccs, "btnSetSensorPolarity_Click", null, EventArgs.Empty);
-                _App.Call(ccs, "btnSetTransducerValue_Click", null, EventArgs.Empty);
-                _App.Call(ccs, "btnSetIgnoreCurrent_Click", null, EventArgs.Empty);
-                _App.Call(ccs, "btnSerialNo_Click", null, EventArgs.Empty);
-                _App.Call(ccs, "btnZeroCurrent_Click", null, EventArgs.Empty);
-                _App.Call(ccs, "btnGetSettings_Click", null, EventArgs.Empty);
+                Click(ccs, "btnSetSensorPolarity");
+                Click(ccs, "btnSetTransducerValue");
+                Click(ccs, "btnSetIgnoreCurrent");
+                Click(ccs, "btnSerialNo");
+                Click(ccs, "btnZeroCurrent");
+                Click(ccs, "btnGetSettings");
                 Assert.True(WasSent("5C4 D0 00 00 00 00 00 00 FB"));
                 Assert.True(WasSent("5C4 B6 02 00 00 00 00 00 FB"));
                 Assert.True(WasSent("1C4 DD 14 00 00 00 00 00 FB"));
@@ -141,7 +148,7 @@ namespace Tests
             using (Show("tpTemperature"))
             {
                 // BCM: the pack answers 8C with (0, 5) and (1, -5).
-                _App.Call(temperature, "btnReadTempComp_Click", null, EventArgs.Empty);
+                Click(temperature, "btnReadTempComp");
                 Assert.True(WasSent("5C2 8C 00 00 00 00 00 00 FB"));
                 Assert.True(_App.WaitFor(() => table.Text == "0\t5\n1\t-5\n"));
 
@@ -150,11 +157,11 @@ namespace Tests
                     _App.Get<NumericUpDown>(temperature, "nudTempCompIndex").Value = 2;
                     _App.Get<NumericUpDown>(temperature, "nudTempCompValue").Value = -300;
                 });
-                _App.Call(temperature, "btnSetTempComp_Click", null, EventArgs.Empty);
+                Click(temperature, "btnSetTempComp");
                 Assert.True(WasSent("5C2 8B 02 D4 FE 00 00 00 FB"));
 
                 _App.Ui(() => table.Text = "4\t100\n5 200\n");
-                _App.Call(temperature, "btnFillTempCompTable_Click", null, EventArgs.Empty);
+                Click(temperature, "btnFillTempCompTable");
                 Assert.True(_App.WaitFor(() => WasSent("5C2 8B 05 C8 00 00 00 00 FB")));
                 Assert.True(WasSent("5C2 8B 04 64 00 00 00 00 FB"));
             }
@@ -166,7 +173,7 @@ namespace Tests
             using (Show("tpCcs"))
             {
                 Assert.True(_App.WaitFor(() => SystemMonitor.Program.Pack.NewTxIdCcs));
-                _App.Call(ccs, "btnReadTempComp_Click", null, EventArgs.Empty);
+                Click(ccs, "btnReadTempComp");
                 Assert.True(WasSent("5C4 8C 00 00 00 00 00 00 FB"));
                 Assert.True(_App.WaitFor(() => ccsTable.Text == "3\t-10\n"));
 
@@ -177,9 +184,9 @@ namespace Tests
                     _App.Get<NumericUpDown>(ccs, "nudTempCompsOffset").Value = -5;
                     ccsTable.Text = "6\t100\n";
                 });
-                _App.Call(ccs, "btnSetTempComp_Click", null, EventArgs.Empty);
+                Click(ccs, "btnSetTempComp");
                 Assert.True(WasSent("5C4 8B 07 08 00 00 00 00 FB"));
-                _App.Call(ccs, "btnFillTempCompTable_Click", null, EventArgs.Empty);
+                Click(ccs, "btnFillTempCompTable");
                 Assert.True(_App.WaitFor(() => WasSent("5C4 8B 06 5F 00 00 00 00 FB")));
                 _App.Ui(() => _App.Get<NumericUpDown>(ccs, "nudTempCompsOffset").Value = 0);
             }
@@ -209,7 +216,7 @@ namespace Tests
                     _App.Get<NumericUpDown>(temperature, "nudCoolerOnTemp").Value = 95;
                     _App.Get<NumericUpDown>(temperature, "nudCoolerOffTemp").Value = 90;
                 });
-                _App.Call(temperature, "btnSendTempControlSettings_Click", null, EventArgs.Empty);
+                Click(temperature, "btnSendTempControlSettingsSettings");
                 Assert.True(WasSent("5C2 C4 02 5A 5F 50 55 14 FB"));
                 Assert.True(WasSent("5C2 7B 01 91 8C 00 00 00 FB"));
 
@@ -244,7 +251,7 @@ namespace Tests
                     Nud("nudLowestDischargeTempChug").Value = -15;
                     Nud("nudLowestDischargeTempWarning").Value = -10;
                 });
-                _App.Call(temperature, "btnSetDischargeTemp_Click", null, EventArgs.Empty);
+                Click(temperature, "btnSetDischargeTemp");
                 Assert.True(WasSent("5C2 75 6E 69 64 1E 23 28 FB"));
                 Assert.True(_App.WaitFor(() => Nud("nudLowestDischargeTempCutoff").Value == -20 && Nud("nudHighestDischargeTempCutoff").Value == 60));
 
@@ -260,7 +267,7 @@ namespace Tests
                     Nud("nudLowestChargeTempWarning").Value = -15;
                 });
                 _App.ClearSent();
-                _App.Call(temperature, "btnSetChargeTemp_Click", null, EventArgs.Empty);
+                Click(temperature, "btnSetChargeTemp");
                 Assert.Equal(new[] { "5C2 76 78 73 6E 19 1E 23 FB", "5C2 A2 00 00 00 00 00 00 FB" }, _App.Sent.Take(2));
                 Assert.True(_App.WaitFor(() => Nud("nudHighestChargeTempCutoff").Value == 40 && Nud("nudLowestChargeTempCutoff").Value == -10));
                 Assert.Equal(0, _App.Ui(() => Nud("nudLowestChargeTempWarning").Value));
@@ -290,7 +297,7 @@ namespace Tests
                 });
                 lock (_App.Dialogs) _App.Dialogs.Clear();
                 _App.ClearSent();
-                _App.Call(temperature, "btnSendTempControlSettings_Click", null, EventArgs.Empty);
+                Click(temperature, "btnSendTempControlSettingsSettings");
                 Assert.Equal(new[] { "5C2 C4 01 5A 5B 50 55 14 FB", "5C2 7B 00 91 8F 00 00 00 FB" }, _App.Sent);
                 // (Under Mono the message box texts are not readable, only titles and buttons.)
                 Assert.True(_App.WaitFor(() => _App.Dialogs.Count == 2));
@@ -314,9 +321,9 @@ namespace Tests
                 });
                 lock (_App.Dialogs) _App.Dialogs.Clear();
                 _App.ClearSent();
-                _App.Call(temperature, "btnSetDischargeTemp_Click", null, EventArgs.Empty);
+                Click(temperature, "btnSetDischargeTemp");
                 Assert.True(_App.WaitFor(() => _App.Dialogs.Count == 1));
-                _App.Call(temperature, "btnSetChargeTemp_Click", null, EventArgs.Empty);
+                Click(temperature, "btnSetChargeTemp");
                 Assert.True(_App.WaitFor(() => _App.Dialogs.Count == 2));
                 Assert.All(_App.Dialogs, d => Assert.Equal("Temperature Settings: OK", d));
                 Assert.Empty(_App.Sent);
@@ -333,7 +340,7 @@ namespace Tests
                 lock (_App.Dialogs) _App.Dialogs.Clear();
                 _App.ClearSent();
                 _App.Ui(() => _App.Get<RichTextBox>(temperature, "rtbTempComps").Text = "3\t10\n25\t10\n");
-                _App.Call(temperature, "btnFillTempCompTable_Click", null, EventArgs.Empty);
+                Click(temperature, "btnFillTempCompTable");
                 // The confirmation, then the error.
                 Assert.True(_App.WaitFor(() => _App.Dialogs.Count == 2));
                 Assert.Equal("System Monitor: OK", _App.Dialogs[1]);
@@ -344,7 +351,7 @@ namespace Tests
                     _App.Get<RichTextBox>(ccs, "rtbTempComps").Text = "3\t32760\n";
                     _App.Get<NumericUpDown>(ccs, "nudTempCompsOffset").Value = 10;
                 });
-                Assert.ThrowsAny<Exception>(() => _App.Call(ccs, "btnFillTempCompTable_Click", null, EventArgs.Empty));
+                Assert.ThrowsAny<Exception>(() => Click(ccs, "btnFillTempCompTable"));
                 _App.Ui(() => _App.Get<NumericUpDown>(ccs, "nudTempCompsOffset").Value = 0);
                 Assert.True(_App.WaitFor(() => _App.Dialogs.Count == 4));
                 Assert.Equal("System Monitor: OK", _App.Dialogs[3]);
@@ -364,8 +371,7 @@ namespace Tests
                 // The pack's 0x77 reports global, discharge, charge high and charge low on, charge off.
                 Assert.True(_App.WaitFor(() => chargeHigh.Checked && !charge.Checked));
                 _App.ClearSent();
-                _App.Ui(() => charge.Checked = true);
-                _App.Call(temperature, "chbTempControlStateCharge_Click", charge, EventArgs.Empty);
+                Click(temperature, "chbTempControlStateCharge");
                 Assert.Equal(new[] { "5C2 77 01 01 01 01 01 00 FB", "5C2 A2 00 00 00 00 00 00 FB" }, _App.Sent.Take(2));
                 // The pack keeps charge off, and the box follows its reply.
                 Assert.True(_App.WaitFor(() => !charge.Checked));
@@ -387,8 +393,7 @@ namespace Tests
                 // The pack's 0x77 has thermistors 1-8 on and 9-16 off.
                 Assert.True(_App.WaitFor(() => _App.Get<CheckBox>(temperature, "chbThermistor8").Checked && !thermistor9.Checked));
                 _App.ClearSent();
-                _App.Ui(() => thermistor9.Checked = true);
-                _App.Call(temperature, "chbThermistor_Click", thermistor9, EventArgs.Empty);
+                Click(temperature, "chbThermistor9");
                 Assert.Equal(new[] { "5C2 E4 FF 01 00 00 00 00 FB", "5C2 A2 00 00 00 00 00 00 FB" }, _App.Sent.Take(2));
                 Assert.True(_App.WaitFor(() => !thermistor9.Checked));
 
@@ -397,8 +402,7 @@ namespace Tests
                 Assert.True(_App.WaitFor(() => SystemMonitor.Program.Pack.Bcms[0x1C2].PackType == ZaltaLia.PackType.EC3));
                 var thermistor1 = _App.Get<CheckBox>(temperature, "chbThermistor1");
                 _App.ClearSent();
-                _App.Ui(() => thermistor1.Checked = false);
-                _App.Call(temperature, "chbThermistor_Click", thermistor1, EventArgs.Empty);
+                Click(temperature, "chbThermistor1");
                 _App.Feed("< 1C2 02 01 00 00 00 00 00 28");
                 Assert.Equal("5C2 E4 FC 00 00 00 00 00 FB", _App.Sent[0]);
                 Assert.True(_App.WaitFor(() => thermistor1.Checked && SystemMonitor.Program.Pack.Bcms[0x1C2].PackType == ZaltaLia.PackType.M24));
@@ -410,7 +414,7 @@ namespace Tests
                             _App.Get<NumericUpDown>(temperature, $"nudBms{bms}Slot{slot}").Value = 4 * (bms - 1) + slot;
                 });
                 _App.ClearSent();
-                _App.Call(temperature, "btnSetThermistors_Click", null, EventArgs.Empty);
+                Click(temperature, "btnSetThermistors");
                 Assert.Equal(new[] { "5C2 7F 00 01 02 03 04 00 FB", "5C2 7F 01 05 06 07 08 00 FB", "5C2 7F 02 09 0A 0B 0C 00 FB" }, _App.Sent);
                 Assert.True(_App.WaitFor(() => _App.Get<Label>(temperature, "lblBms3Slot4").Text == "12"));
                 Assert.Equal("6", _App.Ui(() => _App.Get<Label>(temperature, "lblBms2Slot2").Text));
@@ -435,8 +439,8 @@ namespace Tests
             {
                 foreach (Action press in new Action[]
                 {
-                    () => _App.Call(temperature, "btnCalibrateTempCompTable_Click", null, EventArgs.Empty),
-                    () => _App.Call(_App.Form, "thermal_cal_button_Click", null, EventArgs.Empty),
+                    () => Click(temperature, "btnCalibrateTempCompTable"),
+                    () => Click(_App.Form, "thermal_cal_button"),
                 })
                 {
                     WaitForReadData();
@@ -460,16 +464,15 @@ namespace Tests
         public void QuantumSettingsAreSentAndTheRepliesShown()
         {
             var quantum = Uc<Control>("ucQuantum");
-            Button Tagged(string name) => _App.Get<Button>(quantum, name);
             _App.ClearSent();
             using (Show("tpQuantum"))
             {
-                _App.Call(quantum, "BtnEnableDisable_Click", null, EventArgs.Empty);
-                _App.Call(quantum, "BtnSetTrigger_Click", Tagged("btnSetTrigger2"), EventArgs.Empty);
-                _App.Call(quantum, "BtnSetFactor_Click", Tagged("btnSetFactor1"), EventArgs.Empty);
-                _App.Call(quantum, "BtnSet_Click", Tagged("btnSet7"), EventArgs.Empty);
-                _App.Call(quantum, "btnSetCurrent_Click", null, EventArgs.Empty);
-                _App.Call(quantum, "btnSetTimeout_Click", null, EventArgs.Empty);
+                Click(quantum, "btnEnableDisable");
+                Click(quantum, "btnSetTrigger2");
+                Click(quantum, "btnSetFactor1");
+                Click(quantum, "btnSet7");
+                Click(quantum, "btnSetCurrent");
+                Click(quantum, "btnSetTimeout");
                 Assert.Equal(new[]
                 {
                     "5C2 55 04 01 00 00 00 00 FB",
@@ -507,7 +510,7 @@ namespace Tests
             using (Show("tpQuantum"))
             {
                 _App.Ui(() => _App.Get<NumericUpDown>(quantum, "nudCurrentTestSleep").Value = 0);
-                _App.Call(quantum, "btnCurrentTest_Click", null, EventArgs.Empty);
+                Click(quantum, "btnCurrentTest");
                 Assert.True(_App.WaitFor(() => button.Enabled, 20000));
                 var sent = _App.Sent;
                 Assert.Equal(new[] { "400 73 64 00 00 00 00 00 FB", "401 73 64 00 00 00 00 00 FB", "402 73 64 00 00 00 00 00 FB" }, sent.Take(3));
@@ -537,7 +540,7 @@ namespace Tests
             {
                 // A faster clock than the 1 s of the designer keeps the twelve cells within the test time.
                 _App.Ui(() => timer.Interval = 250);
-                _App.Call(quantum, "btnPowerTest_Click", null, EventArgs.Empty);
+                Click(quantum, "btnPowerTest");
                 // The pack warms up whenever the test waits for it.
                 int temperature = bcm.BoardTemperature;
                 Assert.True(SpinWait(() =>
@@ -591,7 +594,7 @@ namespace Tests
             // The SOC and cell-temperature buttons re-read the whole pack, which clears every chart first.
             foreach (var owner in new[] { soc, cellTemperature })
             {
-                ReadAndFeed(() => _App.Call(owner, "btnReadHistograms_Click", null, EventArgs.Empty));
+                ReadAndFeed(() => Click(owner, "btnReadHistograms"));
                 Assert.True(_App.WaitFor(() => Points(cellTemperature, "zgcCell12TempHistogram") == "22:11"));
                 Assert.Equal("1.4:9", Points(cellVoltage, "zgCell1"));
                 Assert.Equal("0:16 5:32", Points(currentTemperature, "zgcCurrentHistogram"));
@@ -602,12 +605,12 @@ namespace Tests
             }
 
             // The cell-voltage button clears and refills its own charts only.
-            ReadAndFeed(() => _App.Call(cellVoltage, "btnReadHistograms_Click", null, EventArgs.Empty));
+            ReadAndFeed(() => Click(cellVoltage, "btnReadHistograms"));
             Assert.True(_App.WaitFor(() => Points(cellTemperature, "zgcCell12TempHistogram") == "22:11 22:11"));
             Assert.Equal("1.4:9", Points(cellVoltage, "zgCell1"));
 
             // MainForm's button159 only asks for the histograms again; the charts add the replies.
-            ReadAndFeed(() => _App.Call(_App.Form, "button159_Click", null, EventArgs.Empty));
+            ReadAndFeed(() => Click(_App.Form, "button159"));
             Assert.True(_App.WaitFor(() => Points(currentTemperature, "zgcCurrentHistogram") == "0:16 5:32 0:16 5:32 0:16 5:32"));
         }
 
@@ -618,9 +621,9 @@ namespace Tests
             string prefix = System.IO.Path.Combine(SystemMonitor.Settings.LogFolder, DateTime.Today.ToString("yyyy-MM-dd") + "_" + SystemMonitor.Program.Pack.Bcms[0x1C2].SerialNo + "_");
             var files = new[] { "SocHistogram.png", "Last50SocHistogram.png", "Cell1VoltageHistogram.png", "Cell12VoltageHistogram.png", "cell12-Temperature-histogram.png", "cell78-Temperature-histogram.png" }.Select(f => prefix + f).ToList();
             files.ForEach(System.IO.File.Delete);
-            _App.Call(Uc<Control>("ucSOCHistograms"), "btnSaveHistograms_Click", null, EventArgs.Empty);
-            _App.Call(Uc<Control>("ucCellVoltageHistograms"), "btnSaveHistograms_Click", null, EventArgs.Empty);
-            _App.Call(Uc<Control>("ucCellTemperatureHistograms"), "btnSaveHistograms_Click", null, EventArgs.Empty);
+            Click(Uc<Control>("ucSOCHistograms"), "btnSaveHistograms");
+            Click(Uc<Control>("ucCellVoltageHistograms"), "btnSaveHistograms");
+            Click(Uc<Control>("ucCellTemperatureHistograms"), "btnSaveHistograms");
             Assert.Equal("12345678", SystemMonitor.Program.Pack.Bcms[0x1C2].SerialNo);
             foreach (var file in files)
             {
