@@ -81,7 +81,7 @@ namespace SystemMonitor
                     string model = Regex.Match(fileName, @"[A-Z]\d{1,2}").Groups[0].Value;
                     // The header row is consumed here so that the first Read below lands on data.
                     // Columns are mapped by index, so header names are not used.
-                    bool hasHeader = csv.ReadHeader();
+                    bool hasHeader = csv.Read() && csv.ReadHeader();
                     int lineNumber = 1;
                     // An empty file returns before any refresh. The chart keeps the cleared, empty
                     // lists.
