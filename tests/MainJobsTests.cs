@@ -274,27 +274,61 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// Runs the action with the log control's file name (box and field) and interval as they
+        /// were before, restored afterwards.
+        /// </summary>
+        private void KeepingLogNames(Action action)
+        {
+            var logData = _App.Get<LogDataUserControl>(_App.Form, "ucLogData");
+            var boxes = new[] { "txtHumanReadableLogFileName", "txtCanLogFileName" }.Select(b => _App.Get<TextBox>(logData, b)).ToArray();
+            var fields = new[] { "_LoggerHumanReadableLogFileName", "_LoggerCanLogFileName" }.Select(f => logData.GetType().GetField(f, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)).ToArray();
+            var interval = _App.Get<NumericUpDown>(logData, "nudLogInterval");
+            var texts = _App.Ui(() => boxes.Select(b => b.Text).ToArray());
+            var names = fields.Select(f => f.GetValue(logData)).ToArray();
+            decimal seconds = _App.Ui(() => interval.Value);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                _App.Ui(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        boxes[i].Text = texts[i];
+                        fields[i].SetValue(logData, names[i]);
+                    }
+                    interval.Value = seconds;
+                });
+            }
+        }
+
         /// <summary>Job 60: "Log Data" with a 1 s interval until the file has two records.</summary>
         private string WriteDataLog(string name)
         {
             var logData = _App.Get<LogDataUserControl>(_App.Form, "ucLogData");
             var check = _App.Get<CheckBox>(logData, "chbLogData");
             string path = LogFile(name);
-            _App.Ui(() =>
+            KeepingLogNames(() =>
             {
-                _App.Get<TextBox>(logData, "txtHumanReadableLogFileName").Text = name + ".txt";
-                _App.Call(logData, "btnSetHumanReadableLogFileName_Click", null, EventArgs.Empty);
-                _App.Get<NumericUpDown>(logData, "nudLogInterval").Value = 1;
-                check.Checked = true;
+                _App.Ui(() =>
+                {
+                    _App.Get<TextBox>(logData, "txtHumanReadableLogFileName").Text = name + ".txt";
+                    _App.Call(logData, "btnSetHumanReadableLogFileName_Click", null, EventArgs.Empty);
+                    _App.Get<NumericUpDown>(logData, "nudLogInterval").Value = 1;
+                    check.Checked = true;
+                });
+                try
+                {
+                    Assert.True(_App.WaitFor(() => File.Exists(path) && ReadShared(path).Split('\n').Count(l => l.Trim().Length > 0) >= 3, 20000));
+                }
+                finally
+                {
+                    _App.Ui(() => check.Checked = false);
+                }
             });
-            try
-            {
-                Assert.True(_App.WaitFor(() => File.Exists(path) && ReadShared(path).Split('\n').Count(l => l.Trim().Length > 0) >= 3, 20000));
-            }
-            finally
-            {
-                _App.Ui(() => check.Checked = false);
-            }
             return path;
         }
 
@@ -356,36 +390,51 @@ namespace Tests
             var check = _App.Get<CheckBox>(logData, "chbCanLog");
             string name = "mainjobstests_can_" + Guid.NewGuid().ToString("N");
             string path = LogFile(name);
-            try
+            KeepingLogNames(() =>
             {
-                _App.Ui(() =>
+                try
                 {
-                    _App.Get<TextBox>(logData, "txtCanLogFileName").Text = name + ".txt";
-                    _App.Call(logData, "btnSetCanLogFileName_Click", null, EventArgs.Empty);
-                    check.Checked = true;
-                });
-                _App.Feed("< 7A5 01 02 0A FF 00 00 00 00", "< 7A5 03 00 00 00 00 00 00 00");
-                Assert.True(_App.WaitFor(() => File.Exists(path) && ReadShared(path).Contains("7A5 03")));
-                _App.Ui(() => check.Checked = false);
-                var lines = ReadShared(path).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Where(l => l.Contains(" 7A5 ")).ToArray();
-                Assert.Equal(2, lines.Length);
-                Assert.EndsWith(" 7A5 01020AFF00000000", lines[0].TrimEnd('\r'));
-            }
-            finally
-            {
-                _App.Ui(() => check.Checked = false);
-                File.Delete(path);
-            }
+                    _App.Ui(() =>
+                    {
+                        _App.Get<TextBox>(logData, "txtCanLogFileName").Text = name + ".txt";
+                        _App.Call(logData, "btnSetCanLogFileName_Click", null, EventArgs.Empty);
+                        check.Checked = true;
+                    });
+                    _App.Feed("< 7A5 01 02 0A FF 00 00 00 00", "< 7A5 03 00 00 00 00 00 00 00");
+                    Assert.True(_App.WaitFor(() => File.Exists(path) && ReadShared(path).Contains("7A5 03")));
+                    _App.Ui(() => check.Checked = false);
+                    var lines = ReadShared(path).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Where(l => l.Contains(" 7A5 ")).ToArray();
+                    Assert.Equal(2, lines.Length);
+                    Assert.EndsWith(" 7A5 01020AFF00000000", lines[0].TrimEnd('\r'));
+                }
+                finally
+                {
+                    _App.Ui(() => check.Checked = false);
+                    File.Delete(path);
+                }
+            });
         }
 
         [Fact]
-        public void LogFileNamesMustNotBeBlank()
+        public void LogFileNamesAreSuggestedFromTypeAndSerialAndMustNotBeBlank()
         {
             var logData = _App.Get<LogDataUserControl>(_App.Form, "ucLogData");
-            int dialogs = _App.Dialogs.Count;
-            _App.Ui(() => _App.Get<TextBox>(logData, "txtHumanReadableLogFileName").Text = " ");
-            _App.Call(logData, "btnSetHumanReadableLogFileName_Click", null, EventArgs.Empty);
-            Assert.Equal(dialogs + 1, _App.Dialogs.Count);
+            KeepingLogNames(() =>
+            {
+                var data = _App.Get<TextBox>(logData, "txtHumanReadableLogFileName");
+                var can = _App.Get<TextBox>(logData, "txtCanLogFileName");
+                _App.Ui(() => { data.Text = ""; can.Text = ""; });
+                // 0xAD: serial 0x00BC614E; pack type M24 from the 0x28 frame of getBcmSpecs.
+                _App.Feed("< 1C2 00 BC 61 4E 2C 01 14 AD");
+                Assert.True(_App.WaitFor(() => data.Text == "system_monitor_data_log_M24_12345678.txt"));
+                Assert.Equal("system_monitor_can_log_12345678.txt", _App.Ui(() => can.Text));
+
+                int dialogs = _App.Dialogs.Count;
+                _App.Ui(() => _App.Get<TextBox>(logData, "txtHumanReadableLogFileName").Text = " ");
+                _App.Call(logData, "btnSetHumanReadableLogFileName_Click", null, EventArgs.Empty);
+                Assert.Equal(dialogs + 1, _App.Dialogs.Count);
+                Assert.NotEqual(" ", logData.GetType().GetField("_LoggerHumanReadableLogFileName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(logData));
+            });
         }
     }
 }
