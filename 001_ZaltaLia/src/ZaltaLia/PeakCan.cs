@@ -88,7 +88,7 @@ namespace ZaltaLia
 
         /// <summary>
         /// Stops the timer while draining so a slow drain never overlaps the next tick. The timer
-        /// is restarted after each drain.
+        /// is restarted after each drain while still connected.
         /// </summary>
         private void OnReadMessageTimerElapsed(object sender, EventArgs e)
         {
@@ -105,7 +105,10 @@ namespace ZaltaLia
             {
                 _ReadMessageTimer.Interval = -1;
             }
-            _ReadMessageTimer.Start();
+            if (this.IsConnected)
+            {
+                _ReadMessageTimer.Start();
+            }
         }
 
         /// <summary>
