@@ -75,8 +75,10 @@ namespace SystemMonitor
                     break;
                 // States 5 and 6 do nothing, leaving two idle ticks before the timer stops.
                 case 5:
+                    _DataReaderTimerState++;
                     break;
                 case 6:
+                    _DataReaderTimerState++;
                     break;
                 case 7:
                     _DataReaderTimer.Stop();
