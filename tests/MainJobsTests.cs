@@ -54,6 +54,8 @@ namespace Tests
                 Bcm.CurrentHistogram.Any(h => h.Item1 == 5 && h.Item2 == 32)));
             var modules = _App.Get<DataGridView>(_App.Form, "dataGridView3");
             Assert.True(_App.WaitFor(() => string.Join(",", modules.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)) == "400,401,402"));
+            // After each module and two idle ticks the read sequence ends.
+            Assert.True(_App.WaitFor(() => !_App.Get<Timer>(Program.Pack, "_DataReaderTimer").Enabled));
         }
 
         [Fact]
