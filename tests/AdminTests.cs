@@ -673,6 +673,16 @@ namespace Tests
         }
 
         [Fact]
+        public void ModulePanelsAreRebuiltForTheSelectedBcmAndTheShuntStateStays()
+        {
+            var group = _App.Get<GroupBox>(_Admin, "gbBMSMs");
+            _App.Ui(() => _App.Form.SelectedBcm("1C2"));
+            Assert.True(_App.WaitFor(() => group.Controls.OfType<ShuntsUserControl>().Count() == 3), "module panels: " + _App.Ui(() => group.Controls.Count));
+            Assert.Equal(new[] { 30, 156, 282 }, _App.Ui(() => group.Controls.OfType<ShuntsUserControl>().Select(c => c.Top).OrderBy(y => y).ToArray()));
+            Assert.True(_App.Ui(() => group.Controls.Contains(C<Control>("lblDynamicShuntingState"))), "the dynamic shunt state is gone from the page");
+        }
+
+        [Fact]
         public void TestFrameworkInjectsValuesIntoTheTickedBcm()
         {
             _App.Feed("> 1C2 F3 01 00 00 01 5E", "< 400 01 5E 01 50 4B 4C 00 01");

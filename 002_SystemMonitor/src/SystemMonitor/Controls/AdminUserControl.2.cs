@@ -311,11 +311,13 @@ namespace SystemMonitor.Controls
                     // added only for ids that this controller lists and that the pack also knows
                     // about.
                     case 0xFF:
-                        // Controls are removed from the last index down, so removing one never
-                        // shifts the indexes still to be visited.
+                        // Module panels are removed from the last index down, so removing one
+                        // never shifts the indexes still to be visited. The dynamic shunt state
+                        // labels in the same group stay.
                         for (int i = gbBMSMs.Controls.Count - 1; i >= 0; i--)
                         {
-                            gbBMSMs.Controls.RemoveAt(i);
+                            if (gbBMSMs.Controls[i] is ShuntsUserControl)
+                                gbBMSMs.Controls.RemoveAt(i);
                         }
                         foreach (var id in bcm.BmsIds)
                         {
