@@ -694,24 +694,33 @@ namespace Tests
             {
                 _App.Ui(() =>
                 {
+                    // "All BCMs" and "All Cells" start ticked; untick all BCMs, then tick 0x1C2
+                    // and cell 1 alone.
+                    Click(F("chbAll"));
                     Click(F("chb1C2"));
                     Click(F("chbCell1"));
+                    Set(F("chbRepeatCurrentMessage"), false);
                     Set(F("nudVoltage"), 3.50m);
                     Set(F("nudTemperature"), 30);
                     Set(F("nudAnalog"), 300);
                     Set(F("nudCurrent"), 12.5m);
                 });
                 Sends(() => _App.Ui(() => Click(F("btnOn"))), "1C2 F3 00 01 00 00 00 00 FB");
+                Assert.Single(_App.Sent, f => f.StartsWith("1C2 F3 00"));
                 Sends(() => _App.Ui(() => Click(F("btnVoltage"))), "1C2 F3 01 00 00 01 5E 00 FB");
                 Sends(() => _App.Ui(() => Click(F("btnTemperature"))), "1C2 F3 02 00 00 50 00 00 FB");
                 Sends(() => _App.Ui(() => Click(F("btnAnalog"))), "1C2 F3 03 05 01 2C 00 00 FB");
                 Sends(() => _App.Ui(() => Click(F("btnCurrent"))), "1C4 27 8D 00 00 00 00 00 08");
 
-                // Repeat: the current frame goes out every 100 ms while the pack is on.
+                // Repeat: the current frame goes out every 100 ms while the pack is on, and stops
+                // with Off.
                 _App.ClearSent();
                 _App.Ui(() => Set(F("chbRepeatCurrentMessage"), true));
                 Assert.True(_App.WaitFor(() => _App.Sent.Count(f => f == "1C4 27 8D 00 00 00 00 00 08") >= 3));
                 Sends(() => _App.Ui(() => Click(F("btnOff"))), "1C2 F3 00 00 00 00 00 00 FB");
+                var count = _App.Sent.Count(f => f.StartsWith("1C4"));
+                System.Threading.Thread.Sleep(500);
+                Assert.Equal(count, _App.Sent.Count(f => f.StartsWith("1C4")));
 
                 // The pack takes the injected voltage: module 0x400 cell 1 in the main table.
                 var cells = _App.Get<DataGridView>(_App.Form, "dataGridView3");

@@ -100,8 +100,8 @@ namespace SystemMonitor
         /// <summary>
         /// This handler is wired to Click, so Checked already holds the new state when it runs.
         /// Ticking "All" rebuilds the list from every visible box of the same panel and unticks
-        /// them. Ticking a single box while "All" is on empties the list first, so the selection
-        /// restarts from that box.
+        /// them; unticking it empties the list. Ticking a single box while "All" is on empties the
+        /// list first, so the selection restarts from that box.
         /// </summary>
         private void CheckBoxControl(object sender, EventArgs e)
         {
@@ -120,6 +120,10 @@ namespace SystemMonitor
                         list.Add(uint.Parse(c.Tag.ToString()));
                     }
                 });
+            }
+            else if (check.Name.Contains("All"))
+            {
+                list.Clear();
             }
             else
             {
