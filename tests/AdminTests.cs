@@ -334,6 +334,15 @@ namespace Tests
             Shows("lblTransducerValue", "500");
             Shows("lblIgnoreCurrent", "+ - 2 Amps");
             Shows("lblSensorPolarity", "Reversed");
+
+            // With nothing picked, the combo boxes take the pack's own values first.
+            Sends(() => _App.Ui(() =>
+            {
+                Set(C<Control>("cobCurrentSensor"), -1);
+                Set(C<Control>("cobCurrentSensorReadValue"), -1);
+                Click(C<Control>("btnCurrentSensor"));
+            }), "5C2 AA 00 00 00 00 02 01 FB");
+            Assert.Equal("CCS", Text("cobCurrentSensor"));
         }
 
         [Fact]
@@ -424,6 +433,8 @@ namespace Tests
             Shows("lblFluxChargeProfileEnabled", "Enabled");
             Shows("lblDeltaQRamp", "Enabled");
             Shows("lblExternalCan", "Enabled");
+            Sends(() => _App.Ui(() => { Set(C<Control>("cobChargerDetectPolarity"), -1); Click(C<Control>("btnSendChargerDetectSettings")); }), "5C2 EF 14 EA 01 01 00 00 FB");
+            Assert.Equal("Normal", Text("cobChargerDetectPolarity"));
             Reply("00 00 00 00 00 00 00 67", "00 00 00 00 00 00 00 88");
         }
 
@@ -665,9 +676,17 @@ namespace Tests
                 Assert.True(_App.WaitFor(() => ((NumericUpDown)_App.Get<Control>(panel, "nudShuntValue1")).Value == 3.45m
                     && ((NumericUpDown)_App.Get<Control>(panel, "nudShuntValue4")).Value == 3.48m
                     && ((NumericUpDown)_App.Get<Control>(panel, "nudShuntDutyCycle")).Value == 70));
+
+                // Firmware older than 2.0.4.7 takes at most 89 %.
+                Reply("02 00 04 05 1E 00 01 7D");
+                Assert.True(_App.WaitFor(() => ZaltaLia.Extensions.ToFirmwareString(Program.Pack.Bcms[450].FirmwareVersion) == "2.0.4.5"));
+                _App.Ui(() => Set(_App.Get<Control>(panel, "nudShuntDutyCycle"), 90));
+                Sends(() => _App.Ui(() => Click(_App.Get<Control>(panel, "btnDutyCycle"))), "401 73 59 00 00 00 00 00 FB");
             }
             finally
             {
+                Reply("02 00 05 01 0A 00 01 7D");
+                Assert.True(_App.WaitFor(() => ZaltaLia.Extensions.ToFirmwareString(Program.Pack.Bcms[450].FirmwareVersion) == "2.0.5.1"));
                 _App.Ui(() => Program.Pack.CurrentBmsId = bms);
             }
         }
