@@ -105,7 +105,7 @@ namespace ZaltaLia
             {
                 _ReadMessageTimer.Interval = -1;
             }
-            _ReadMessageTimer.Start();
+            if (IsConnected) _ReadMessageTimer.Start();
         }
 
         /// <summary>
