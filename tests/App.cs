@@ -78,7 +78,9 @@ namespace Tests
                     {
                         lock (Dialogs)
                         {
-                            Dialogs.Add(dialog.Text + ": " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                            // Mono's message box draws its text itself (field msgbox_text).
+                            object text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog);
+                            Dialogs.Add(dialog.Text + ": " + text + " " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
                         }
                         dialog.DialogResult = DialogAnswer;
                         dialog.Close();
