@@ -13,12 +13,14 @@ namespace Tests
     /// <summary>
     /// The program as its users start it: Program.Main on its own UI thread, on the PCAN stand-in
     /// with a bus file (tests/data/pack.bus, copied). Message boxes are answered with
-    /// DialogAnswer and their text kept in Dialogs.
+    /// DialogAnswer; their titles and buttons are kept in Dialogs, their
+    /// messages in DialogMessages.
     /// </summary>
     public sealed class App : IDisposable
     {
         public static readonly string Bus = Path.Combine(Path.GetTempPath(), "app_" + Guid.NewGuid().ToString("N") + ".bus");
         public readonly List<string> Dialogs = new List<string>();
+        public readonly List<string> DialogMessages = new List<string>();
         public DialogResult DialogAnswer = DialogResult.OK;
         private readonly System.Threading.Timer _DialogWatcher;
 
@@ -80,7 +82,8 @@ namespace Tests
                         {
                             // Mono's message box draws its text itself (field msgbox_text).
                             object text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog);
-                            Dialogs.Add(dialog.Text + ": " + text + " " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                            Dialogs.Add(dialog.Text + ": " + string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                            DialogMessages.Add(text as string);
                         }
                         dialog.DialogResult = DialogAnswer;
                         dialog.Close();
