@@ -115,7 +115,7 @@ namespace SystemMonitor
 		{
 			double intervalInSeconds = (double)interval / 1000;
 			int c = (int)(seconds / intervalInSeconds);
-			return c / 1000;
+			return c;
 		}
 
 		public static List<double> GetCellVoltages(ObservableSortedDictionary<uint, Bms> bmses)
