@@ -76,6 +76,8 @@ namespace SystemMonitor
       btnPrechargerStart.Enabled = false;
       btnPrechargerStop.Enabled = true;
       txtSerialNo.Enabled = false;
+      // Every run starts with cell validation regardless of the state the previous run ended in.
+      _State = PrechargerState.ValidateCellVoltages;
 
       // Reconnects the CAN link from a clean state, pausing for the command timeout between steps
       // so the adapter settles.
@@ -101,15 +103,13 @@ namespace SystemMonitor
       // The first impedance pause length is loaded here. Each later pause reloads it when the
       // previous one ends.
       _TimerRepeat = Helpers.TimerRepeat(PrechargerTimer.Interval, Settings.PrechargerImpedancePauseTime);
-      // Every run starts with cell validation regardless of the state the previous run ended in.
-      _State = PrechargerState.ValidateCellVoltages;
       GridTimer.Start();
       PrechargerTimer.Start();
     }
 
     private void btnPrechargerStop_Click(object sender, EventArgs e)
     {
-      Globals.TaskRunning = true;
+      Globals.TaskRunning = false;
       btnPrechargerStart.Enabled = true;
       btnPrechargerStop.Enabled = false;
       txtSerialNo.Enabled = true;
@@ -152,10 +152,10 @@ namespace SystemMonitor
       var i = 0;
 
       // i runs across every BMS in turn, giving one grid row per cell. BuildGrid creates exactly 8
-      // rows, so the pack must report at most 8 cells in total.
+      // rows, so cells past the eighth are not shown.
       foreach (var bms in Program.Pack.Bmses)
       {
-        for (var j = 0; j < bms.Value.Cells.Count; j++)
+        for (var j = 0; j < bms.Value.Cells.Count && i < dgvPrechargerCells.Rows.Count; j++)
         {
           var dataGridViewRow = dgvPrechargerCells.Rows[i++];
           dataGridViewRow.Cells["PrechargerVoltage"].Value = $@"{bms.Value.Cells[j]:0.00}";
@@ -419,6 +419,7 @@ namespace SystemMonitor
           Globals.CyclerGraph.Save(graphFileName);
           btnPrechargerStart.Enabled = true;
           btnPrechargerStop.Enabled = false;
+          txtSerialNo.Enabled = true;
           PrechargerTimer.Stop();
           _ContactorState = 0;
           break;
