@@ -54,6 +54,8 @@ namespace Tests
                 Get<TextBox>("txtSerialNo").Text = serial;
                 Get<NumericUpDown>("nudLowestStartVoltage").Value = 3.6m;
             });
+            // Start connects again: the PCAN stand-in takes the bus file from PCAN_BUS once more.
+            Environment.SetEnvironmentVariable("PCAN_BUS", App.Bus);
             _App.ClearSent();
             _App.Call(_Precharger, "btnPrechargerStart_Click", null, EventArgs.Empty);
             Assert.True(_App.WaitFor(() =>
