@@ -62,6 +62,32 @@ namespace SpannedDataGridView
             }
         }
 
+        private bool SpanSelected()
+        {
+            bool selected = Selected;
+            ForEachCovered(cell => selected |= cell.Selected);
+            return selected;
+        }
+
+        private void InvalidateSpan()
+        {
+            DataGridView?.InvalidateCell(this);
+            ForEachCovered(cell => DataGridView.InvalidateCell(cell));
+        }
+
+        // The grid repaints only the cells whose selection changes; the span is selected as a whole.
+        protected override void OnEnter(int rowIndex, bool throughMouseClick)
+        {
+            base.OnEnter(rowIndex, throughMouseClick);
+            (OwnerCell as DataGridViewTextBoxCellEx ?? this).InvalidateSpan();
+        }
+
+        protected override void OnLeave(int rowIndex, bool throughMouseClick)
+        {
+            base.OnLeave(rowIndex, throughMouseClick);
+            (OwnerCell as DataGridViewTextBoxCellEx ?? this).InvalidateSpan();
+        }
+
         private Rectangle SpanBounds(Rectangle cellBounds, DataGridViewTextBoxCellEx paintingCell)
         {
             int x = cellBounds.X, y = cellBounds.Y;
@@ -95,6 +121,7 @@ namespace SpannedDataGridView
                 base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
                 return;
             }
+            cellState = owner.SpanSelected() ? cellState | DataGridViewElementStates.Selected : cellState & ~DataGridViewElementStates.Selected;
             var saved = graphics.Save();
             graphics.SetClip(cellBounds);
             owner.PaintSpan(graphics, clipBounds, owner.SpanBounds(cellBounds, this), cellState, advancedBorderStyle, paintParts);
