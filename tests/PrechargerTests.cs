@@ -138,6 +138,21 @@ namespace Tests
             Assert.True(File.Exists(LogFile("434343", "bmp")));
         }
 
+        [Fact]
+        public void StopWhileStartStillConnectsEndsTheRunAtItsFirstTick()
+        {
+            _App.Ui(() => Get<TextBox>("txtSerialNo").Text = "454545");
+            Environment.SetEnvironmentVariable("PCAN_BUS", App.Bus);
+            _App.ClearSent();
+            _App.Call(_Precharger, "btnPrechargerStart_Click", null, EventArgs.Empty);
+            _App.Call(_Precharger, "btnPrechargerStop_Click", null, EventArgs.Empty);
+
+            Assert.True(_App.WaitFor(() => _App.Sent.Contains("5C2 CF 64 00 00 00 00 00 FB")));
+            Assert.True(_App.WaitFor(() => !Timer.Enabled));
+            Assert.Equal(State.Stop, _App.Ui(() => CurrentState));
+            Assert.DoesNotContain(_App.Sent, s => s.StartsWith("5C2 D8"));
+        }
+
         public void Dispose()
         {
             _App.Ui(() => Get<NumericUpDown>("nudLowestStartVoltage").Value = _LowestStartVoltage);
