@@ -62,7 +62,7 @@ namespace SystemMonitor
         static Globals()
         {
             // FactorySet always holds the path, and its text is null when the file does not exist.
-            string filename = Settings.LogFolder + @"\FactorySet.txt";
+            string filename = Path.Combine(Settings.LogFolder, "FactorySet.txt");
             FactorySet = File.Exists(filename) ? new Tuple<string, string>(filename, File.ReadAllText(filename))
                 : new Tuple<string, string>(filename, null);
 
@@ -93,10 +93,8 @@ namespace SystemMonitor
                 // filling arrays
                 foreach (var file in Directory.GetFiles(filepath, "*.json"))
                 {
-                    // This is the length of the file name without its folder and extension. For
-                    // example, C:\T\Base.json gives start 5 and length 4, which is "Base".
-                    int endOfFilename = file.LastIndexOf(".") - (file.LastIndexOf(@"\") + 1);
-                    SettingsCollection[array_element] = file.Substring((file.LastIndexOf(@"\") + 1), endOfFilename);
+                    // The file name without its folder and extension, e.g. "Base" for Templates/Base.json.
+                    SettingsCollection[array_element] = Path.GetFileNameWithoutExtension(file);
 
                     // deserialize the DefaultSettings.json file into memory
                     DefaultSettings[array_element] = JsonConvert.DeserializeObject<DefaultSettins>(File.ReadAllText(file),

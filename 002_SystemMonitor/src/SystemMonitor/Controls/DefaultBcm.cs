@@ -137,7 +137,12 @@ namespace SystemMonitor.Controls
 
         /// <summary>
         /// Converts the named property from the template's units to the units the controller
-        /// expects.
+        /// expects. The template holds every value in the units the BCM reports it in (°F,
+        /// volts, amps, the controller's raw debounce and timeout counts), as the checklist shows
+        /// and validates it, and FactoryTimer_Tick already applies each command's wire encoding
+        /// (+50 on temperatures, volts*100-200, amps*10+10000, baud rate codes and so on). So no
+        /// property changes here: a changed value would be sent doubly encoded, and it would fail
+        /// the validation that follows the factory run, which compares with the template.
         /// </summary>
         public void convert(string propertyName)
         {

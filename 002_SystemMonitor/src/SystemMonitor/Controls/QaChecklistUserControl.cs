@@ -647,7 +647,7 @@ namespace SystemMonitor.Controls
 
         private string UpsertDocument(string documentPath = null)
         {
-            var templatePath = AppDomain.CurrentDomain.BaseDirectory + @"Templates\QaChecklist.docx";
+            var templatePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates", "QaChecklist.docx");
             if (documentPath == null) documentPath = Path.Combine(Path.GetTempPath(), "QA_Checklist_" + Guid.NewGuid().ToString() + ".docx");
 
             File.Copy(templatePath, documentPath, true);
