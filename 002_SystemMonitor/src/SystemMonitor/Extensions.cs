@@ -41,7 +41,7 @@ namespace SystemMonitor
         public static int ToFirmwareInt(this string version)
         {
             int[] parts = version.Split('.').Select(int.Parse).ToArray();
-            return parts.Aggregate(0, (value, part) => value * 1000 + part);
+            return parts.Length == 4 ? (parts[0] << 24) + (parts[1] << 16) + (parts[2] << 8) + parts[3] : parts.Aggregate(0, (value, part) => value * 1000 + part);
         }
 
         public static string ToFirmwareString(this uint value)

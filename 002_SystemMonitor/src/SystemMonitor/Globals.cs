@@ -53,9 +53,9 @@ namespace SystemMonitor
         /// </summary>
         public static bool IsDesignMode
         {
-            // The entry assembly is null under the Windows Forms designer, and in that case the
-            // template loading below is skipped.
-            get { return Assembly.GetEntryAssembly() == null; }
+            // Under the Windows Forms designer the template loading below is skipped. (The entry
+            // assembly is null there, but also under a test host, so it does not tell.)
+            get { return System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime; }
         }
 
         // Class contructor
@@ -80,7 +80,7 @@ namespace SystemMonitor
 
                 // The templates are found from the application folder, not from the working
                 // directory.
-                string filepath = AppDomain.CurrentDomain.BaseDirectory + "Templates";
+                string filepath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates");
                 
                 foreach (var file in Directory.GetFiles(filepath, "*.json"))
                     length++;
