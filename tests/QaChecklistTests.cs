@@ -98,5 +98,145 @@ namespace Tests
                 .Single(r => ((QaChecklistViewModel)r.DataBoundItem).Setting == "Transducer Value").DefaultCellStyle.BackColor));
             Restore();
         }
+        [Fact]
+        public void FactorySettingsSendTheTemplateThenValidate()
+        {
+            SelectDefaultTemplate();
+            var timer = _App.Get<Timer>(_Qa, "FactoryTimer");
+            _App.Ui(() => timer.Interval = 10);
+            _App.ClearSent();
+            _App.Call(_Qa, "btnFactory_Click", null, EventArgs.Empty);
+            Assert.True(_App.WaitFor(() => !timer.Enabled && Rows["PackCapacity"].Result != null && _App.Get<Button>(_Qa, "btnValidate").Enabled, 30000));
+            _App.Ui(() => timer.Interval = 100);
+
+            var sent = _App.Sent;
+            Assert.Contains("5C2 17 02 00 00 00 00 00 FB", sent);
+            // setupBcm: 3.50, 3.40, 3.42, 3.30, 3.00, 3.35 V as V * 100 - 200.
+            Assert.Contains("5C2 A9 96 8C 8E 82 64 87 FB", sent);
+            // Discharge temperatures 40/45/50 F and 40/45/50 F, each + 50, as the template holds them.
+            Assert.Contains("5C2 75 5A 5F 64 5A 5F 64 FB", sent);
+            // Duty cycle 50 % to each of the three modules.
+            Assert.Equal(3, sent.Count(l => l.Substring(4).StartsWith("73 32 ")));
+            Assert.Equal("Pass", Row("PackCapacity").Result);
+            Restore();
+        }
+
+        [Fact]
+        public void ReadFactorySettingsResumesTheRunNamedInTheFactorySetFile()
+        {
+            var saved = Globals.FactorySet;
+            var path = saved.Item1;
+            File.WriteAllText(path, "Default/1C2");
+            Globals.FactorySet = Tuple.Create(path, "Default/1C2");
+            var timer = _App.Get<Timer>(_Qa, "FactoryTimer");
+            _App.Ui(() => timer.Interval = 10);
+            _App.ClearSent();
+
+            try
+            {
+                _App.Call(_App.Form, "setReadFactorySettingsToolStripMenuItem_Click", null, EventArgs.Empty);
+                // The pack's 0x7D reply picks the template and runs the factory settings; at the
+                // end the file is deleted and the pack validated.
+                Assert.True(_App.WaitFor(() => !File.Exists(path) && !timer.Enabled && Rows["PackCapacity"].Result != null
+                                               && _App.Get<Button>(_Qa, "btnValidate").Enabled, 30000));
+            }
+            finally
+            {
+                File.Delete(path);
+                Globals.FactorySet = saved;
+                _App.Ui(() => timer.Interval = 100);
+            }
+            Assert.Contains("5C2 17 02 00 00 00 00 00 FB", _App.Sent);
+            Assert.Equal("Default", _App.Ui(() => _App.Get<ComboBox>(_Qa, "cobSettingsFiles").Text));
+            Restore();
+        }
+
+        [Fact]
+        public void SaveAsWritesTheReportWithTheSerialAndTheValues()
+        {
+            SelectDefaultTemplate();
+            Validate();
+            var validation = _App.Get<CheckBox>(_Qa, "chbValidationEnabled");
+            var path = Path.Combine(Path.GetTempPath(), "QaChecklistTests_" + Guid.NewGuid().ToString("N") + ".docx");
+
+            // With "Validation Enabled" ticked, a failed row stops the report with a message box.
+            var dialogs = _App.Dialogs.Count;
+            _App.Call(_Qa, "btnSaveAs_Click", null, EventArgs.Empty);
+            Assert.StartsWith("Print:", _App.Dialogs.Skip(dialogs).Single());
+            Assert.False(File.Exists(path));
+
+            // Unticked, Save As asks for a file name (the fixture's answer to the dialog gives none
+            // under Mono) and hands it to UpsertDocument, called here with the name.
+            _App.Ui(() => validation.Checked = false);
+            dialogs = _App.Dialogs.Count;
+            _App.Call(_Qa, "btnSaveAs_Click", null, EventArgs.Empty);
+            Assert.Single(_App.Dialogs.Skip(dialogs));
+            _App.Ui(() => validation.Checked = true);
+            _App.Call(_Qa, "UpsertDocument", path);
+
+            var rows = ReadReport(path, out string header);
+            File.Delete(path);
+            Assert.Contains("Serial #12345678", header);
+            Assert.Contains("Pack Capacity (Ah)|100|100|\u2713", rows);
+            Assert.Contains("Transducer Value|200|0|", rows);
+            Restore();
+        }
+
+        [Fact]
+        public void PrintWritesATemporaryReportForTheShell()
+        {
+            SelectDefaultTemplate();
+            Validate();
+            var validation = _App.Get<CheckBox>(_Qa, "chbValidationEnabled");
+            _App.Ui(() => validation.Checked = false);
+            Exception shell = null;
+            try
+            {
+                _App.Call(_Qa, "btnPrint_Click", null, EventArgs.Empty);
+            }
+            catch (Exception e)
+            {
+                shell = e;
+                while (shell is TargetInvocationException) shell = shell.InnerException;
+            }
+            _App.Ui(() => validation.Checked = true);
+
+            // The report is written to the temp folder and handed to Process.Start with the
+            // "Print" verb; with no desktop handler for it (Mono here) that call fails.
+            var report = Directory.GetFiles(Path.GetTempPath(), "QA_Checklist_*.docx").Single();
+            var rows = ReadReport(report, out string header);
+            File.Delete(report);
+            Assert.Contains("Serial #12345678", header);
+            Assert.Contains("Pack Capacity (Ah)|100|100|\u2713", rows);
+            Assert.True(shell == null || shell is Win32Exception, shell?.ToString());
+            Restore();
+        }
+
+        [Fact]
+        public void ExternalCanCheckPassesOnlyWhenTheBdiAnswers()
+        {
+            var label = _App.Get<Label>(_Qa, "lblExternal");
+            _App.Call(_Qa, "btnCheckExternal_Click", null, EventArgs.Empty);
+            Assert.Equal("Failed", _App.Ui(() => label.Text));
+
+            // The BDI's 0x730 frame during the two-second wait.
+            var check = Task.Run(() => _App.Call(_Qa, "btnCheckExternal_Click", null, EventArgs.Empty));
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => label.Text == "Checking...", 10000));
+            _App.Feed("< 730 01 00 00 00 00 00 00 00");
+            Assert.True(check.Wait(10000));
+            Assert.Equal("Passed", _App.Ui(() => label.Text));
+        }
+
+        /// <summary>The report's header text and its table rows as "cell|cell|cell|cell".</summary>
+        private static List<string> ReadReport(string path, out string header)
+        {
+            using (var doc = WordprocessingDocument.Open(path, false))
+            {
+                header = doc.MainDocumentPart.HeaderParts.First().Header.InnerText;
+                var table = doc.MainDocumentPart.Document.Body.Elements<DocumentFormat.OpenXml.Wordprocessing.Table>().First();
+                return table.Elements<DocumentFormat.OpenXml.Wordprocessing.TableRow>()
+                    .Select(r => string.Join("|", r.Elements<DocumentFormat.OpenXml.Wordprocessing.TableCell>().Select(c => c.InnerText))).ToList();
+            }
+        }
     }
 }

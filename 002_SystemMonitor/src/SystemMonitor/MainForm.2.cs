@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 
 namespace SystemMonitor
 {
@@ -20,13 +21,18 @@ namespace SystemMonitor
         }
 
         /// <summary>
-        /// Shows the QA checklist tab. Its first showing resumes the factory flow named in
-        /// FactorySet.txt: it selects that BCM and reads the pack, and the 0x7D reply then picks the
-        /// settings file and starts Factory Settings.
+        /// Shows the QA checklist tab and resumes the factory flow named in FactorySet.txt: it
+        /// selects that BCM and reads the pack, and the 0x7D reply then picks the settings file and
+        /// starts Factory Settings.
         /// </summary>
         private void setReadFactorySettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.tabControl1.SelectedTab = this.tpQaChecklist;
+            if (File.Exists(Globals.FactorySet.Item1))
+            {
+                SelectedBcm(Globals.FactorySet.Item2.Split('/')[1]);
+                Program.Pack.ReadData();
+            }
         }
 
         /// <summary>
