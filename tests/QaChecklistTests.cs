@@ -60,9 +60,15 @@ namespace Tests
             Assert.True(_App.WaitFor(() => Rows["PackCapacity"].Result != null && _App.Get<Button>(_Qa, "btnValidate").Enabled, 20000));
         }
 
+        /// <summary>
+        /// Shows the first tab again, and has the pack send its live values again (pack.bus sends
+        /// them once, on connect), which validation's reset of the BCM cleared.
+        /// </summary>
         private void Restore()
         {
             _App.Ui(() => _App.Get<TabControl>(_App.Form, "tabControl1").SelectedIndex = 0);
+            _App.Feed(File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "pack.bus"))
+                .TakeWhile(l => !l.StartsWith(">")).Where(l => l.StartsWith("<")).ToArray());
         }
 
         [Fact]
