@@ -90,6 +90,27 @@ namespace Tests
         }
 
         [Fact]
+        public void TemplateOfAnotherFirmwareIsRefused()
+        {
+            SelectDefaultTemplate();
+            var bcm = Program.Pack.Bcms[0x1C2];
+            var dialogs = _App.Dialogs.Count;
+            _App.Ui(() => bcm.FirmwareVersion = 0x02000601);
+            try
+            {
+                _App.Call(_Qa, "comboBox1_SelectedIndexChanged", _App.Get<ComboBox>(_Qa, "cobSettingsFiles"), EventArgs.Empty);
+            }
+            finally
+            {
+                _App.Ui(() => bcm.FirmwareVersion = 0x02000501);
+            }
+            Assert.StartsWith("Firmware mismatch:", _App.Dialogs.Skip(dialogs).Single());
+            Assert.False(_App.Ui(() => _App.Get<Button>(_Qa, "btnFactory").Enabled || _App.Get<Button>(_Qa, "btnValidate").Enabled));
+            SelectDefaultTemplate();
+            Restore();
+        }
+
+        [Fact]
         public void ValidatePassesAndFailsRowsFromThePackReplies()
         {
             SelectDefaultTemplate();
