@@ -61,14 +61,18 @@ namespace Tests
         }
 
         /// <summary>
-        /// Shows the first tab again, and has the pack send its live values again (pack.bus sends
-        /// them once, on connect), which validation's reset of the BCM cleared.
+        /// Shows the first tab again and puts back what validation's reset of the BCM cleared: the
+        /// pack sends its live values again (pack.bus sends them once, on connect) and the pack is
+        /// read as at start-up.
         /// </summary>
         private void Restore()
         {
             _App.Ui(() => _App.Get<TabControl>(_App.Form, "tabControl1").SelectedIndex = 0);
             _App.Feed(File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "pack.bus"))
                 .TakeWhile(l => !l.StartsWith(">")).Where(l => l.StartsWith("<")).ToArray());
+            _App.Ui(() => Program.Pack.ReadData());
+            Assert.True(_App.WaitFor(() => Program.Pack.Bcms[0x1C2].CurrentHistogram.Any(h => h.Item1 == 5)
+                                           && Program.Pack.Bcms[0x1C2].TemperatureCompensations.Any(t => t.Item1 == 1)));
         }
 
         [Fact]
