@@ -12,6 +12,7 @@ using SystemMonitor.ViewModels;
 using Newtonsoft.Json;
 using Xunit;
 using Xunit.Abstractions;
+using Xunit.Sdk;
 
 namespace Tests
 {
