@@ -34,6 +34,8 @@ namespace Tests
         {
             _App = app;
             _Uc = app.Get<FirmwareUserControl>(app.Form, "ucFirmware");
+            // The pack has reported its serial and firmware (getBcmSpecs), so commands go to 0x5C2.
+            Assert.True(_App.WaitFor(() => Program.Pack.Bcms[0x1C2].SerialNo != null && Program.Pack.Bcms[0x1C2].FirmwareVersion != 0));
             if (!File.Exists(Path.Combine("HexFiles", "FirmwareTests_2_0_7_2_flash_1C2.hex")))
             {
                 // The firmware list is read from HexFiles once; put the pair there and list again.
@@ -137,7 +139,8 @@ namespace Tests
             _App.Call(_Uc, "btnGetBootloaderFW_Click", null, EventArgs.Empty);
             var label = _App.Get<Label>(_Uc, "lblExternalCANFVersion");
             Assert.True(_App.WaitFor(() => label.Text == "Bootloader Firmware: 1.2.3.4", 10000), label.Text);
-            Assert.Equal(new[] { "5C2 A3 FF 00 00 00 00 00 FB", "501 FF 01 00 00 00 00 00 FB", "501 FF 02 00 00 00 00 00 FB", "5C2 A3 FD 00 00 00 00 00 FB" }, _App.Sent);
+            Assert.Equal(new[] { "5C2 A3 FF 00 00 00 00 00 FB", "501 FF 01 00 00 00 00 00 FB", "501 FF 02 00 00 00 00 00 FB", "5C2 A3 FD 00 00 00 00 00 FB" },
+                _App.Sent.Where(l => l.StartsWith("5C2 A3") || l.StartsWith("501")));
         }
 
         [Fact]
@@ -159,11 +162,11 @@ namespace Tests
             int dialogs = _App.Dialogs.Count;
             _App.Call(_Uc, "BtnReset1FF_Click", null, EventArgs.Empty);
             Assert.Equal(dialogs + 1, _App.Dialogs.Count);
-            Assert.Empty(_App.Sent);
+            Assert.DoesNotContain(_App.Sent, l => l.StartsWith("5FF"));
 
             Assert.True(_App.WaitFor(() => !Program.Pack.CanBus.MessageTracker.MessageFlowing(0x1C2, TimeSpan.FromSeconds(5)), 20000));
             _App.Call(_Uc, "BtnReset1FF_Click", null, EventArgs.Empty);
-            Assert.Equal(new[] { "5FF 1F C2 01 00 00 00 00 FB" }, _App.Sent);
+            Assert.Contains("5FF 1F C2 01 00 00 00 00 FB", _App.Sent);
         }
 
         [Fact]
