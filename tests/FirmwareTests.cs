@@ -192,8 +192,8 @@ namespace Tests
         [Fact]
         public void RestoreSettingsSendsTheSavedValues()
         {
-            _App.Feed("< 1C2 00 02 00 07 00 00 00 3A");
-            Assert.True(_App.WaitFor(() => Program.Pack.Bcms[0x1C2].TemperatureCompensations.Any(t => t.Item1 == 2)));
+            _App.Feed("< 1C2 00 00 00 05 00 00 00 3A", "< 1C2 00 01 00 FB FF 00 00 3A");
+            Assert.True(_App.WaitFor(() => Program.Pack.Bcms[0x1C2].TemperatureCompensations.Any(t => t.Item1 == 1 && t.Item2 == -5)));
             _App.Call(_Uc, "btnSaveSettingsToFile_Click", null, EventArgs.Empty);
             string path = Path.GetFullPath(Path.Combine("logs", "LiftPackFirmwareSettings_2.0.5.1_12345678.json"));
             var saved = JsonConvert.DeserializeObject<FirmwareSettings>(File.ReadAllText(path));
@@ -218,6 +218,7 @@ namespace Tests
 
             var sent = _App.Sent;
             Assert.Contains("5C2 EA 4E 61 BC 00 00 00 FB", sent);
+            Assert.NotEmpty(saved.Bcm.TemperatureCompensations);
             Assert.All(saved.Bcm.TemperatureCompensations, t => Assert.Contains($"5C2 8B {t.Item1:X2} {t.Item2 & 0xFF:X2} {(t.Item2 >> 8) & 0xFF:X2} 00 00 00 FB", sent));
             Assert.Contains($"5C2 22 {saved.Bcm.PackCapacity:X2} 00 00 00 00 00 FB", sent);
         }
