@@ -74,6 +74,13 @@ namespace Tests
             });
         }
 
+        /// <summary>A click on the button (its Click event, as wired by the designer code).</summary>
+        private void Click(string button)
+        {
+            var control = _App.Get<Button>(_Uc, button);
+            _App.Ui(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
+        }
+
         private List<FirmwareUpdateStepViewModel> Steps => _App.Get<List<FirmwareUpdateStepViewModel>>(_Uc, "_FirmwareUpdateSteps");
 
         private void StartUpdate(int retries)
@@ -88,7 +95,7 @@ namespace Tests
             // The node must be heard within 5 s and have its serial and firmware (getBcmSpecs).
             Assert.True(_App.WaitFor(() => Program.Pack.CanBus.MessageTracker.MessageFlowing(0x1C2, 0x7D, TimeSpan.FromSeconds(3))));
             _App.ClearSent();
-            _App.Call(_Uc, "btnUpdateFirmware_Click", null, EventArgs.Empty);
+            Click("btnUpdateFirmware");
         }
 
         /// <summary>
@@ -136,7 +143,7 @@ namespace Tests
         {
             _App.Feed("> 501 FF 01", "< 481 01 02 03 04 00 00 00 00");
             _App.ClearSent();
-            _App.Call(_Uc, "btnGetBootloaderFW_Click", null, EventArgs.Empty);
+            Click("btnGetBootloaderFW");
             var label = _App.Get<Label>(_Uc, "lblExternalCANFVersion");
             Assert.True(_App.WaitFor(() => label.Text == "Bootloader Firmware: 1.2.3.4", 10000), label.Text);
             Assert.Equal(new[] { "5C2 A3 FF 00 00 00 00 00 FB", "501 FF 01 00 00 00 00 00 FB", "501 FF 02 00 00 00 00 00 FB", "5C2 A3 FD 00 00 00 00 00 FB" },
@@ -148,7 +155,7 @@ namespace Tests
         {
             StartUpdate(2);
             Assert.True(_App.WaitFor(() => Steps[1].Status != null && Steps[1].Status.StartsWith("Running")));
-            _App.Call(_Uc, "btnCancelUpdateFirmware_Click", null, EventArgs.Empty);
+            Click("btnCancelUpdateFirmware");
             Assert.True(_App.WaitFor(() => Steps[1].Status == "Cancelled"));
             Assert.False(_App.Ui(() => _App.Get<System.Windows.Forms.Timer>(_Uc, "FirmwareUpdateTimer").Enabled));
         }
@@ -160,12 +167,12 @@ namespace Tests
             Assert.True(_App.WaitFor(() => Program.Pack.CanBus.MessageTracker.MessageFlowing(0x1C2, TimeSpan.FromSeconds(5))));
             _App.ClearSent();
             int dialogs = _App.Dialogs.Count;
-            _App.Call(_Uc, "BtnReset1FF_Click", null, EventArgs.Empty);
+            Click("btnReset1FF");
             Assert.Equal(dialogs + 1, _App.Dialogs.Count);
             Assert.DoesNotContain(_App.Sent, l => l.StartsWith("5FF"));
 
             Assert.True(_App.WaitFor(() => !Program.Pack.CanBus.MessageTracker.MessageFlowing(0x1C2, TimeSpan.FromSeconds(5)), 20000));
-            _App.Call(_Uc, "BtnReset1FF_Click", null, EventArgs.Empty);
+            Click("btnReset1FF");
             Assert.Contains("5FF 1F C2 01 00 00 00 00 FB", _App.Sent);
         }
 
@@ -177,7 +184,7 @@ namespace Tests
             string path = Path.Combine("logs", "LiftPackFirmwareSettings_2.0.5.1_12345678.json");
             File.WriteAllText(path, "{}");
             var baks = Directory.GetFiles("logs", "*.bak");
-            _App.Call(_Uc, "btnSaveSettingsToFile_Click", null, EventArgs.Empty);
+            Click("btnSaveSettingsToFile");
 
             var saved = JsonConvert.DeserializeObject<FirmwareSettings>(File.ReadAllText(path));
             Assert.Equal("12345678", saved.Bcm.SerialNo);
@@ -194,7 +201,7 @@ namespace Tests
         {
             _App.Feed("< 1C2 00 00 00 05 00 00 00 3A", "< 1C2 00 01 00 FB FF 00 00 3A");
             Assert.True(_App.WaitFor(() => Program.Pack.Bcms[0x1C2].TemperatureCompensations.Any(t => t.Item1 == 1 && t.Item2 == -5)));
-            _App.Call(_Uc, "btnSaveSettingsToFile_Click", null, EventArgs.Empty);
+            Click("btnSaveSettingsToFile");
             string path = Path.GetFullPath(Path.Combine("logs", "LiftPackFirmwareSettings_2.0.5.1_12345678.json"));
             var saved = JsonConvert.DeserializeObject<FirmwareSettings>(File.ReadAllText(path));
 
@@ -207,7 +214,7 @@ namespace Tests
             });
             AnswerFileDialog(path);
             _App.ClearSent();
-            _App.Call(_Uc, "btnRestoreSettingsToPack_Click", null, EventArgs.Empty);
+            Click("btnRestoreSettings");
             _App.Ui(() =>
             {
                 foreach (var name in new[] { "chbRestoreSerialNo", "chbRestoreTempComps", "chbRestoreCapacity" })
