@@ -115,22 +115,6 @@ namespace SystemMonitor
             this.chkPeakCan6 = new System.Windows.Forms.CheckBox();
             this.chkPeakCanDisplay7 = new System.Windows.Forms.CheckBox();
             this.chkPeakCan7 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCanDisplay8 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCan8 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCanDisplay9 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCan9 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCanDisplay10 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCan10 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCanDisplay11 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCan11 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCanDisplay12 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCan12 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCanDisplay13 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCan13 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCanDisplay14 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCan14 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCanDisplay15 = new System.Windows.Forms.CheckBox();
-            this.chkPeakCan15 = new System.Windows.Forms.CheckBox();
             this.gbPeakCanMessage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudCyclesCount)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudChargeSoc)).BeginInit();
@@ -1029,26 +1013,10 @@ namespace SystemMonitor
             this.gbPeakCanMessage.Controls.Add(this.chkPeakCan6);
             this.gbPeakCanMessage.Controls.Add(this.chkPeakCanDisplay7);
             this.gbPeakCanMessage.Controls.Add(this.chkPeakCan7);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCanDisplay8);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCan8);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCanDisplay9);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCan9);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCanDisplay10);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCan10);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCanDisplay11);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCan11);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCanDisplay12);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCan12);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCanDisplay13);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCan13);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCanDisplay14);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCan14);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCanDisplay15);
-            this.gbPeakCanMessage.Controls.Add(this.chkPeakCan15);
             this.gbPeakCanMessage.Location = new System.Drawing.Point(10, 485);
             this.gbPeakCanMessage.Name = "gbPeakCanMessage";
-            this.gbPeakCanMessage.Size = new System.Drawing.Size(1180, 75);
-            this.gbPeakCanMessage.TabIndex = 94;
+            this.gbPeakCanMessage.Size = new System.Drawing.Size(1180, 50);
+            this.gbPeakCanMessage.TabIndex = 78;
             this.gbPeakCanMessage.TabStop = false;
             this.gbPeakCanMessage.Text = "Peak CAN channel relays (left box: relay state)";
             // 
@@ -1228,182 +1196,6 @@ namespace SystemMonitor
             this.chkPeakCan7.UseVisualStyleBackColor = true;
             this.chkPeakCan7.CheckedChanged += new System.EventHandler(this.PhidgetPeakCan_CheckedChanged);
             // 
-            // chkPeakCanDisplay8
-            // 
-            this.chkPeakCanDisplay8.AutoCheck = false;
-            this.chkPeakCanDisplay8.Location = new System.Drawing.Point(10, 47);
-            this.chkPeakCanDisplay8.Name = "chkPeakCanDisplay8";
-            this.chkPeakCanDisplay8.Size = new System.Drawing.Size(15, 14);
-            this.chkPeakCanDisplay8.TabIndex = 78;
-            this.chkPeakCanDisplay8.TabStop = false;
-            this.chkPeakCanDisplay8.UseVisualStyleBackColor = true;
-            // 
-            // chkPeakCan8
-            // 
-            this.chkPeakCan8.Enabled = false;
-            this.chkPeakCan8.Location = new System.Drawing.Point(28, 45);
-            this.chkPeakCan8.Name = "chkPeakCan8";
-            this.chkPeakCan8.Size = new System.Drawing.Size(120, 17);
-            this.chkPeakCan8.TabIndex = 79;
-            this.chkPeakCan8.Tag = "8";
-            this.chkPeakCan8.Text = "CAN Channel 9";
-            this.chkPeakCan8.UseVisualStyleBackColor = true;
-            this.chkPeakCan8.CheckedChanged += new System.EventHandler(this.PhidgetPeakCan_CheckedChanged);
-            // 
-            // chkPeakCanDisplay9
-            // 
-            this.chkPeakCanDisplay9.AutoCheck = false;
-            this.chkPeakCanDisplay9.Location = new System.Drawing.Point(155, 47);
-            this.chkPeakCanDisplay9.Name = "chkPeakCanDisplay9";
-            this.chkPeakCanDisplay9.Size = new System.Drawing.Size(15, 14);
-            this.chkPeakCanDisplay9.TabIndex = 80;
-            this.chkPeakCanDisplay9.TabStop = false;
-            this.chkPeakCanDisplay9.UseVisualStyleBackColor = true;
-            // 
-            // chkPeakCan9
-            // 
-            this.chkPeakCan9.Enabled = false;
-            this.chkPeakCan9.Location = new System.Drawing.Point(173, 45);
-            this.chkPeakCan9.Name = "chkPeakCan9";
-            this.chkPeakCan9.Size = new System.Drawing.Size(120, 17);
-            this.chkPeakCan9.TabIndex = 81;
-            this.chkPeakCan9.Tag = "9";
-            this.chkPeakCan9.Text = "CAN Channel 10";
-            this.chkPeakCan9.UseVisualStyleBackColor = true;
-            this.chkPeakCan9.CheckedChanged += new System.EventHandler(this.PhidgetPeakCan_CheckedChanged);
-            // 
-            // chkPeakCanDisplay10
-            // 
-            this.chkPeakCanDisplay10.AutoCheck = false;
-            this.chkPeakCanDisplay10.Location = new System.Drawing.Point(300, 47);
-            this.chkPeakCanDisplay10.Name = "chkPeakCanDisplay10";
-            this.chkPeakCanDisplay10.Size = new System.Drawing.Size(15, 14);
-            this.chkPeakCanDisplay10.TabIndex = 82;
-            this.chkPeakCanDisplay10.TabStop = false;
-            this.chkPeakCanDisplay10.UseVisualStyleBackColor = true;
-            // 
-            // chkPeakCan10
-            // 
-            this.chkPeakCan10.Enabled = false;
-            this.chkPeakCan10.Location = new System.Drawing.Point(318, 45);
-            this.chkPeakCan10.Name = "chkPeakCan10";
-            this.chkPeakCan10.Size = new System.Drawing.Size(120, 17);
-            this.chkPeakCan10.TabIndex = 83;
-            this.chkPeakCan10.Tag = "10";
-            this.chkPeakCan10.Text = "CAN Channel 11";
-            this.chkPeakCan10.UseVisualStyleBackColor = true;
-            this.chkPeakCan10.CheckedChanged += new System.EventHandler(this.PhidgetPeakCan_CheckedChanged);
-            // 
-            // chkPeakCanDisplay11
-            // 
-            this.chkPeakCanDisplay11.AutoCheck = false;
-            this.chkPeakCanDisplay11.Location = new System.Drawing.Point(445, 47);
-            this.chkPeakCanDisplay11.Name = "chkPeakCanDisplay11";
-            this.chkPeakCanDisplay11.Size = new System.Drawing.Size(15, 14);
-            this.chkPeakCanDisplay11.TabIndex = 84;
-            this.chkPeakCanDisplay11.TabStop = false;
-            this.chkPeakCanDisplay11.UseVisualStyleBackColor = true;
-            // 
-            // chkPeakCan11
-            // 
-            this.chkPeakCan11.Enabled = false;
-            this.chkPeakCan11.Location = new System.Drawing.Point(463, 45);
-            this.chkPeakCan11.Name = "chkPeakCan11";
-            this.chkPeakCan11.Size = new System.Drawing.Size(120, 17);
-            this.chkPeakCan11.TabIndex = 85;
-            this.chkPeakCan11.Tag = "11";
-            this.chkPeakCan11.Text = "CAN Channel 12";
-            this.chkPeakCan11.UseVisualStyleBackColor = true;
-            this.chkPeakCan11.CheckedChanged += new System.EventHandler(this.PhidgetPeakCan_CheckedChanged);
-            // 
-            // chkPeakCanDisplay12
-            // 
-            this.chkPeakCanDisplay12.AutoCheck = false;
-            this.chkPeakCanDisplay12.Location = new System.Drawing.Point(590, 47);
-            this.chkPeakCanDisplay12.Name = "chkPeakCanDisplay12";
-            this.chkPeakCanDisplay12.Size = new System.Drawing.Size(15, 14);
-            this.chkPeakCanDisplay12.TabIndex = 86;
-            this.chkPeakCanDisplay12.TabStop = false;
-            this.chkPeakCanDisplay12.UseVisualStyleBackColor = true;
-            // 
-            // chkPeakCan12
-            // 
-            this.chkPeakCan12.Enabled = false;
-            this.chkPeakCan12.Location = new System.Drawing.Point(608, 45);
-            this.chkPeakCan12.Name = "chkPeakCan12";
-            this.chkPeakCan12.Size = new System.Drawing.Size(120, 17);
-            this.chkPeakCan12.TabIndex = 87;
-            this.chkPeakCan12.Tag = "12";
-            this.chkPeakCan12.Text = "CAN Channel 13";
-            this.chkPeakCan12.UseVisualStyleBackColor = true;
-            this.chkPeakCan12.CheckedChanged += new System.EventHandler(this.PhidgetPeakCan_CheckedChanged);
-            // 
-            // chkPeakCanDisplay13
-            // 
-            this.chkPeakCanDisplay13.AutoCheck = false;
-            this.chkPeakCanDisplay13.Location = new System.Drawing.Point(735, 47);
-            this.chkPeakCanDisplay13.Name = "chkPeakCanDisplay13";
-            this.chkPeakCanDisplay13.Size = new System.Drawing.Size(15, 14);
-            this.chkPeakCanDisplay13.TabIndex = 88;
-            this.chkPeakCanDisplay13.TabStop = false;
-            this.chkPeakCanDisplay13.UseVisualStyleBackColor = true;
-            // 
-            // chkPeakCan13
-            // 
-            this.chkPeakCan13.Enabled = false;
-            this.chkPeakCan13.Location = new System.Drawing.Point(753, 45);
-            this.chkPeakCan13.Name = "chkPeakCan13";
-            this.chkPeakCan13.Size = new System.Drawing.Size(120, 17);
-            this.chkPeakCan13.TabIndex = 89;
-            this.chkPeakCan13.Tag = "13";
-            this.chkPeakCan13.Text = "CAN Channel 14";
-            this.chkPeakCan13.UseVisualStyleBackColor = true;
-            this.chkPeakCan13.CheckedChanged += new System.EventHandler(this.PhidgetPeakCan_CheckedChanged);
-            // 
-            // chkPeakCanDisplay14
-            // 
-            this.chkPeakCanDisplay14.AutoCheck = false;
-            this.chkPeakCanDisplay14.Location = new System.Drawing.Point(880, 47);
-            this.chkPeakCanDisplay14.Name = "chkPeakCanDisplay14";
-            this.chkPeakCanDisplay14.Size = new System.Drawing.Size(15, 14);
-            this.chkPeakCanDisplay14.TabIndex = 90;
-            this.chkPeakCanDisplay14.TabStop = false;
-            this.chkPeakCanDisplay14.UseVisualStyleBackColor = true;
-            // 
-            // chkPeakCan14
-            // 
-            this.chkPeakCan14.Enabled = false;
-            this.chkPeakCan14.Location = new System.Drawing.Point(898, 45);
-            this.chkPeakCan14.Name = "chkPeakCan14";
-            this.chkPeakCan14.Size = new System.Drawing.Size(120, 17);
-            this.chkPeakCan14.TabIndex = 91;
-            this.chkPeakCan14.Tag = "14";
-            this.chkPeakCan14.Text = "CAN Channel 15";
-            this.chkPeakCan14.UseVisualStyleBackColor = true;
-            this.chkPeakCan14.CheckedChanged += new System.EventHandler(this.PhidgetPeakCan_CheckedChanged);
-            // 
-            // chkPeakCanDisplay15
-            // 
-            this.chkPeakCanDisplay15.AutoCheck = false;
-            this.chkPeakCanDisplay15.Location = new System.Drawing.Point(1025, 47);
-            this.chkPeakCanDisplay15.Name = "chkPeakCanDisplay15";
-            this.chkPeakCanDisplay15.Size = new System.Drawing.Size(15, 14);
-            this.chkPeakCanDisplay15.TabIndex = 92;
-            this.chkPeakCanDisplay15.TabStop = false;
-            this.chkPeakCanDisplay15.UseVisualStyleBackColor = true;
-            // 
-            // chkPeakCan15
-            // 
-            this.chkPeakCan15.Enabled = false;
-            this.chkPeakCan15.Location = new System.Drawing.Point(1043, 45);
-            this.chkPeakCan15.Name = "chkPeakCan15";
-            this.chkPeakCan15.Size = new System.Drawing.Size(120, 17);
-            this.chkPeakCan15.TabIndex = 93;
-            this.chkPeakCan15.Tag = "15";
-            this.chkPeakCan15.Text = "CAN Channel 16";
-            this.chkPeakCan15.UseVisualStyleBackColor = true;
-            this.chkPeakCan15.CheckedChanged += new System.EventHandler(this.PhidgetPeakCan_CheckedChanged);
-            // 
             // SequencerUserControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -1471,7 +1263,7 @@ namespace SystemMonitor
             this.Controls.Add(this.chkContactor15);
             this.Controls.Add(this.gbPeakCanMessage);
             this.Name = "SequencerUserControl";
-            this.Size = new System.Drawing.Size(1200, 570);
+            this.Size = new System.Drawing.Size(1200, 545);
             this.gbPeakCanMessage.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.nudCyclesCount)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudChargeSoc)).EndInit();
@@ -1591,21 +1383,5 @@ namespace SystemMonitor
         private System.Windows.Forms.CheckBox chkPeakCan6;
         private System.Windows.Forms.CheckBox chkPeakCanDisplay7;
         private System.Windows.Forms.CheckBox chkPeakCan7;
-        private System.Windows.Forms.CheckBox chkPeakCanDisplay8;
-        private System.Windows.Forms.CheckBox chkPeakCan8;
-        private System.Windows.Forms.CheckBox chkPeakCanDisplay9;
-        private System.Windows.Forms.CheckBox chkPeakCan9;
-        private System.Windows.Forms.CheckBox chkPeakCanDisplay10;
-        private System.Windows.Forms.CheckBox chkPeakCan10;
-        private System.Windows.Forms.CheckBox chkPeakCanDisplay11;
-        private System.Windows.Forms.CheckBox chkPeakCan11;
-        private System.Windows.Forms.CheckBox chkPeakCanDisplay12;
-        private System.Windows.Forms.CheckBox chkPeakCan12;
-        private System.Windows.Forms.CheckBox chkPeakCanDisplay13;
-        private System.Windows.Forms.CheckBox chkPeakCan13;
-        private System.Windows.Forms.CheckBox chkPeakCanDisplay14;
-        private System.Windows.Forms.CheckBox chkPeakCan14;
-        private System.Windows.Forms.CheckBox chkPeakCanDisplay15;
-        private System.Windows.Forms.CheckBox chkPeakCan15;
     }
 }
