@@ -479,9 +479,9 @@ namespace SystemMonitor {
             // A result with no inputs is silently dropped, so a later call can still record the
             // check.
             if (inputs.Count > 0) {
-                // Stored as a tuple of name, inputs, limits, pass flag and max-capacity flag.
-                // Readers must unpack it in this order.
-                Results[type] = (_EnumDisplay[type], inputs, limits, isValid, isMaxCapacityTest);
+                // Stored with the member names the pack report reads (Test, Values, Ranges,
+                // IsValid, IsIgnored); the max-capacity entries are the ignored ones.
+                Results[type] = new { Test = _EnumDisplay[type], Values = inputs, Ranges = limits, IsValid = isValid, IsIgnored = isMaxCapacityTest };
             }
         }
 

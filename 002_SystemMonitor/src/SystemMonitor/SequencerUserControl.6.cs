@@ -199,7 +199,16 @@ namespace SystemMonitor
                 content.Add("Attachment2", _PackGraphPath);
             }
 
-            Email.Send(content);
+            // A failed send goes to Application.ThreadException as it does from a Windows timer
+            // tick; under Mono it would otherwise end the UI thread.
+            try
+            {
+                Email.Send(content);
+            }
+            catch (Exception ex)
+            {
+                Application.OnThreadException(ex);
+            }
         }
 
         private void ChbNoInternal_CheckedChanged(object sender, EventArgs e)
