@@ -221,6 +221,24 @@ namespace Tests
         }
 
         [Fact]
+        public void UntickingTheRunningPackStopsItAndTheRunEndsWithNoPackLeft()
+        {
+            StartCycle();
+            _App.Ui(() =>
+            {
+                Packs.Rows[0].Cells["PackIncluded"].Value = false;
+                _App.Call(_Sequencer, "dgvPacks_CellContentClick", Packs, new DataGridViewCellEventArgs(Packs.Columns["PackIncluded"].Index, 0));
+            });
+            TickCyclerUntil("Exit");
+            // Stop opens the relays and mails, then Next finds no pack left.
+            Assert.Equal(new[] { "Next", "Exit" }, TickSequencerUntil("Exit"));
+            Assert.Equal("Stopped", _App.Ui(() => Packs.Rows[0].Cells["PackStatus"].Value));
+
+            Assert.True(_App.Ui(() => !Contactors.outputs[0] && !PeakCan.outputs[0]));
+            Assert.Contains("Pack Stopped Cycling:", _Smtp.Mails.Last());
+        }
+
+        [Fact]
         public void TheRelayAndChannelBoxesSwitchTheBoardsOneAtATime()
         {
             StartPhidgets();
