@@ -221,21 +221,25 @@ namespace Tests
         }
 
         [Fact]
-        public void UntickingTheRunningPackStopsItAndTheRunEndsWithNoPackLeft()
+        public void UntickingTheRunningPackStopsItAndTheRunEndsEvenWithNoMailServer()
         {
             StartCycle();
+            var log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs", "system_monitor_application.log");
+            int errors = File.ReadAllText(log).Split('\n').Count(l => l.Contains("SmtpException"));
+            _Smtp.Dispose();
             _App.Ui(() =>
             {
                 Packs.Rows[0].Cells["PackIncluded"].Value = false;
                 _App.Call(_Sequencer, "dgvPacks_CellContentClick", Packs, new DataGridViewCellEventArgs(Packs.Columns["PackIncluded"].Index, 0));
             });
             TickCyclerUntil("Exit");
-            // Stop opens the relays and mails, then Next finds no pack left.
+            // Stop opens the relays and mails (the failed send is logged), then Next finds no
+            // pack left.
             Assert.Equal(new[] { "Next", "Exit" }, TickSequencerUntil("Exit"));
-            Assert.Equal("Stopped", _App.Ui(() => Packs.Rows[0].Cells["PackStatus"].Value));
 
+            Assert.Equal("Stopped", _App.Ui(() => Packs.Rows[0].Cells["PackStatus"].Value));
             Assert.True(_App.Ui(() => !Contactors.outputs[0] && !PeakCan.outputs[0]));
-            Assert.Contains("Pack Stopped Cycling:", _Smtp.Mails.Last());
+            Assert.Equal(errors + 1, File.ReadAllText(log).Split('\n').Count(l => l.Contains("SmtpException")));
         }
 
         [Fact]
