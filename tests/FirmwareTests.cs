@@ -131,10 +131,10 @@ namespace Tests
         public void BootloaderThatDoesNotAnswerFailsTheStep()
         {
             // Runs before the update test feeds the bootloader (tests run by name).
-            int dialogs = _App.Dialogs.Count;
+            int dialogs = _App.DialogMessages.Count;
             StartUpdate(1);
             Assert.True(_App.WaitFor(() => Steps[1].Status == "Failed", 20000));
-            Assert.True(_App.WaitFor(() => _App.Dialogs.Skip(dialogs).Any(d => d.Contains("The CAN node cannot be opened."))));
+            Assert.True(_App.WaitFor(() => _App.DialogMessages.Skip(dialogs).Any(d => d.Contains("The CAN node cannot be opened."))));
             Assert.Equal("Passed", _App.Ui(() => Steps[0].Status));
             Assert.Contains("000 FF", _App.Sent);
             Assert.DoesNotContain(_App.Sent, l => l.StartsWith("006 "));
@@ -168,9 +168,9 @@ namespace Tests
             _App.Feed("< 1C2 27 8D 55 4B 00 03 52 08");
             Assert.True(_App.WaitFor(() => Program.Pack.CanBus.MessageTracker.MessageFlowing(0x1C2, TimeSpan.FromSeconds(5))));
             _App.ClearSent();
-            int dialogs = _App.Dialogs.Count;
+            int dialogs = _App.DialogMessages.Count;
             Click("btnReset1FF");
-            Assert.Contains("Bcm 1C2 is currently reporting", Assert.Single(_App.Dialogs.Skip(dialogs)));
+            Assert.Contains("Bcm 1C2 is currently reporting", Assert.Single(_App.DialogMessages.Skip(dialogs)));
             Assert.DoesNotContain(_App.Sent, l => l.StartsWith("5FF"));
 
             Assert.True(_App.WaitFor(() => !Program.Pack.CanBus.MessageTracker.MessageFlowing(0x1C2, TimeSpan.FromSeconds(5)), 20000));

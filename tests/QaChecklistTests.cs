@@ -88,7 +88,7 @@ namespace Tests
             Assert.Equal("100", shown.Single(r => r.Setting == "Pack Capacity (Ah)").DefaultValue);
             Assert.Equal("3.50", shown.Single(r => r.Setting == "Max Cell Voltage").DefaultValue);
             Assert.Equal("10, 20, 40, 60, 80, 100", shown.Single(r => r.Setting == "Led Trigger Levels (%)").DefaultValue);
-            Assert.DoesNotContain(_App.Dialogs.ToList(), d => d.Contains("Missing"));
+            Assert.DoesNotContain(_App.DialogMessages.ToList(), d => d != null && d.Contains("Missing"));
             Assert.True(_App.Ui(() => _App.Get<Button>(_Qa, "btnFactory").Enabled));
             Restore();
         }
