@@ -29,6 +29,8 @@ namespace Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "pack.bus"), Bus, true);
             Environment.SetEnvironmentVariable("PCAN_BUS", Bus);
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            // The program's folder holds HexFiles, as the build makes it beside the program.
+            Directory.CreateDirectory("HexFiles");
             var ui = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
