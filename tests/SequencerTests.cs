@@ -225,7 +225,8 @@ namespace Tests
         {
             StartCycle();
             var log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs", "system_monitor_application.log");
-            int errors = File.ReadAllText(log).Split('\n').Count(l => l.Contains("SmtpException"));
+            int SmtpErrors() => File.Exists(log) ? File.ReadAllText(log).Split('\n').Count(l => l.Contains("SmtpException")) : 0;
+            int errors = SmtpErrors();
             _Smtp.Dispose();
             _App.Ui(() =>
             {
@@ -239,7 +240,7 @@ namespace Tests
 
             Assert.Equal("Stopped", _App.Ui(() => Packs.Rows[0].Cells["PackStatus"].Value));
             Assert.True(_App.Ui(() => !Contactors.outputs[0] && !PeakCan.outputs[0]));
-            Assert.Equal(errors + 1, File.ReadAllText(log).Split('\n').Count(l => l.Contains("SmtpException")));
+            Assert.True(_App.WaitFor(() => SmtpErrors() == errors + 1));
         }
 
         [Fact]
