@@ -77,8 +77,7 @@ namespace Tests
         /// <summary>A click on the button (its Click event, as wired by the designer code).</summary>
         private void Click(string button)
         {
-            var control = _App.Get<Button>(_Uc, button);
-            _App.Ui(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
+            _App.Click(_App.Get<Button>(_Uc, button));
         }
 
         private List<FirmwareUpdateStepViewModel> Steps => _App.Get<List<FirmwareUpdateStepViewModel>>(_Uc, "_FirmwareUpdateSteps");

@@ -32,8 +32,7 @@ namespace Tests
         /// <summary>Clicks a button or check box of the control as a user does (raises its Click event).</summary>
         private void Click(Control owner, string field)
         {
-            var control = _App.Get<Control>(owner, field);
-            _App.Ui(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
+            _App.Click(_App.Get<Control>(owner, field));
         }
 
         private bool WasSent(string frame) => _App.Sent.Any(l => l.StartsWith(frame));
