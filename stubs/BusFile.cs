@@ -48,7 +48,12 @@ namespace Stubs
         {
             lock (_Lock)
             {
-                Poll();
+                // Appended lines come after what is queued, so the file is read only once the
+                // queue is empty.
+                if (_Incoming.Count == 0)
+                {
+                    Poll();
+                }
                 id = 0;
                 data = null;
                 if (_Incoming.Count == 0)
