@@ -48,12 +48,7 @@ namespace Stubs
         {
             lock (_Lock)
             {
-                // Appended lines come after what is queued, so the file is read only once the
-                // queue is empty.
-                if (_Incoming.Count == 0)
-                {
-                    Poll();
-                }
+                Poll();
                 id = 0;
                 data = null;
                 if (_Incoming.Count == 0)
