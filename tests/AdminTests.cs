@@ -50,9 +50,11 @@ namespace Tests
 
         private string Text(string name) => _App.Ui(() => C<Control>(name).Text);
 
-        private void Click(Control control) => _App.Click(control);
+        /// <summary>A user's click: the control's own OnClick (a check box toggles first).</summary>
+        private static void Click(Control control) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
 
-        private void Click(string name) => _App.Click(C<Control>(name));
+        private void Click(string name) => _App.Ui(() => Click(C<Control>(name)));
 
         /// <summary>Clicks a check box so that it ends up ticked or not.</summary>
         private void Tick(string name, bool value) => _App.Ui(() =>

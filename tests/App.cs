@@ -72,10 +72,6 @@ namespace Tests
         public void Call(object owner, string method, params object[] args) => Ui(() =>
             owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args));
 
-        /// <summary>A user's click: the control's own OnClick, on the UI thread (a check box toggles first).</summary>
-        public void Click(Control control) => Ui(() =>
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
-
         private void AnswerDialogs()
         {
             try

@@ -77,7 +77,8 @@ namespace Tests
         /// <summary>A click on the button (its Click event, as wired by the designer code).</summary>
         private void Click(string button)
         {
-            _App.Click(_App.Get<Button>(_Uc, button));
+            var control = _App.Get<Button>(_Uc, button);
+            _App.Ui(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
         }
 
         private List<FirmwareUpdateStepViewModel> Steps => _App.Get<List<FirmwareUpdateStepViewModel>>(_Uc, "_FirmwareUpdateSteps");

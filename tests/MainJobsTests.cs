@@ -125,30 +125,6 @@ namespace Tests
             Assert.True(_App.WaitFor(() => Bcm.TemperatureCompensations.Any(t => t.Item1 == 1 && t.Item2 == -5) && Bcm.CurrentHistogram.Any(h => h.Item1 == 5)));
         }
 
-        /// <summary>
-        /// Closes the window through its closing handler, which must let it close and disconnect,
-        /// then connects again as MainForm_Load does, for the other tests.
-        /// </summary>
-        private void CloseThenReconnect(FormClosingEventArgs args)
-        {
-            _App.Ui(() =>
-            {
-                try
-                {
-                    _App.Call(_App.Form, "MainForm_FormClosing", null, args);
-                    Assert.False(args.Cancel);
-                    Assert.Null(Program.Pack.CanBus);
-                }
-                finally
-                {
-                    Program.Pack.Connect(SystemMonitor.Settings.PeakCanReadMessagesInterval, Globals.Baudrate);
-                    Program.Pack.CanBus.isFlashing = false;
-                    Program.Pack.CanBus.isExternalCAN = false;
-                    Program.Pack.ReadData();
-                }
-            });
-        }
-
         [Fact]
         public void Job13_ClosingAsksWhileTheGraphRunsThenDisconnects()
         {
@@ -166,7 +142,23 @@ namespace Tests
 
                 _App.DialogAnswer = DialogResult.Yes;
                 args = new FormClosingEventArgs(CloseReason.UserClosing, false);
-                CloseThenReconnect(args);
+                _App.Ui(() =>
+                {
+                    try
+                    {
+                        _App.Call(_App.Form, "MainForm_FormClosing", null, args);
+                        Assert.False(args.Cancel);
+                        Assert.Null(Program.Pack.CanBus);
+                    }
+                    finally
+                    {
+                        // Connect again as MainForm_Load does, for the other tests.
+                        Program.Pack.Connect(SystemMonitor.Settings.PeakCanReadMessagesInterval, Globals.Baudrate);
+                        Program.Pack.CanBus.isFlashing = false;
+                        Program.Pack.CanBus.isExternalCAN = false;
+                        Program.Pack.ReadData();
+                    }
+                });
                 Assert.True(Program.Pack.CanBus.IsConnected);
                 Assert.True(_App.WaitFor(ReadDone));
             }
@@ -182,7 +174,22 @@ namespace Tests
         {
             var args = new FormClosingEventArgs(CloseReason.UserClosing, false);
             int dialogs = _App.Dialogs.Count;
-            CloseThenReconnect(args);
+            _App.Ui(() =>
+            {
+                try
+                {
+                    _App.Call(_App.Form, "MainForm_FormClosing", null, args);
+                    Assert.False(args.Cancel);
+                    Assert.Null(Program.Pack.CanBus);
+                }
+                finally
+                {
+                    Program.Pack.Connect(SystemMonitor.Settings.PeakCanReadMessagesInterval, Globals.Baudrate);
+                    Program.Pack.CanBus.isFlashing = false;
+                    Program.Pack.CanBus.isExternalCAN = false;
+                    Program.Pack.ReadData();
+                }
+            });
             Assert.Equal(dialogs, _App.Dialogs.Count);
             Assert.True(_App.WaitFor(ReadDone));
         }
@@ -428,7 +435,7 @@ namespace Tests
                 _App.Ui(() => _App.Get<TextBox>(logData, "txtHumanReadableLogFileName").Text = " ");
                 _App.Call(logData, "btnSetHumanReadableLogFileName_Click", null, EventArgs.Empty);
                 Assert.Equal(dialogs + 1, _App.Dialogs.Count);
-                Assert.NotEqual(" ", _App.Get<string>(logData, "_LoggerHumanReadableLogFileName"));
+                Assert.NotEqual(" ", logData.GetType().GetField("_LoggerHumanReadableLogFileName", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(logData));
             });
         }
     }

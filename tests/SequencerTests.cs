@@ -45,7 +45,8 @@ namespace Tests
 
         private T Get<T>(string field) => _App.Get<T>(_Sequencer, field);
 
-        private object State(string field) => Get<object>(field);
+        private object State(string field) => typeof(SequencerUserControl)
+            .GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_Sequencer);
 
         private Phidgets.InterfaceKit Contactors => Get<Phidgets.InterfaceKit>("_PhidgetContactor");
 
@@ -57,7 +58,8 @@ namespace Tests
             Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs", $"{DateTime.Now:yyyy-MM-dd}_{Serial}{suffix}");
 
         /// <summary>A user's click: the control's own OnClick (a check box toggles first).</summary>
-        private void Click(string name) => _App.Click(Get<Control>(name));
+        private void Click(string name) => _App.Ui(() =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Control>(name), new object[] { EventArgs.Empty }));
 
         /// <summary>Starts the boards once for the program (a second start is refused).</summary>
         private void StartPhidgets()

@@ -32,7 +32,8 @@ namespace Tests
         /// <summary>Clicks a button or check box of the control as a user does (raises its Click event).</summary>
         private void Click(Control owner, string field)
         {
-            _App.Click(_App.Get<Control>(owner, field));
+            var control = _App.Get<Control>(owner, field);
+            _App.Ui(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }));
         }
 
         private bool WasSent(string frame) => _App.Sent.Any(l => l.StartsWith(frame));
