@@ -323,16 +323,16 @@ namespace Tests
         {
             Sends(() => _App.Ui(() => { Set(C<Control>("cobSensorPolarity"), 0); Click(C<Control>("btnSensorPolarity")); }), "5C2 D0 00 00 00 00 00 00 FB");
             Sends(() => _App.Ui(() => { Set(C<Control>("cobTransducerValue"), 2); Click(C<Control>("btnTransducerValue")); }), "5C2 B6 02 00 00 00 00 00 FB");
-            Sends(() => _App.Ui(() => { Set(C<Control>("nudIgnoreCurrent"), 2m); Click(C<Control>("btnSetIgnoreCurrent")); }), "5C2 DD 14 00 00 00 00 00 FB");
+            Sends(() => _App.Ui(() => { Set(C<Control>("nudIgnoreCurrent"), 2.5m); Click(C<Control>("btnSetIgnoreCurrent")); }), "5C2 DD 19 00 00 00 00 00 FB");
             _App.Ui(() => { Set(C<Control>("cobCurrentSensor"), 2); Set(C<Control>("cobCurrentSensorReadValue"), 1); });
             Sends(() => Click("btnCurrentSensor"), "5C2 AA 00 00 00 00 02 01 FB");
             Sends(() => Click("btnCurrentReadValue"), "5C2 AA 00 00 00 00 02 01 FB");
 
-            Reply("00 00 00 00 02 01 00 71", "01 00 00 01 F4 01 90 91", "14 00 00 00 00 00 00 93", "00 00 00 00 00 00 00 95");
+            Reply("00 00 00 00 02 01 00 71", "01 00 00 01 F4 01 90 91", "19 00 00 00 00 00 00 93", "00 00 00 00 00 00 00 95");
             Shows("lblCurrentSensor", "CCS");
             Shows("lblCurrentReadValue", "Half");
             Shows("lblTransducerValue", "500");
-            Shows("lblIgnoreCurrent", "+ - 2 Amps");
+            Shows("lblIgnoreCurrent", "+ - 2.5 Amps");
             Shows("lblSensorPolarity", "Reversed");
 
             // With nothing picked, the combo boxes take the pack's own values first.
@@ -384,18 +384,18 @@ namespace Tests
                 Set(C<Control>("cbxSleepModes"), 3);
                 Set(C<Control>("nudSleepTimeoutBelowThreshold"), 240);
                 Set(C<Control>("nudSleepTimeoutAboveThreshold"), 4320);
-                Set(C<Control>("nudSleepVoltageThreshold"), 3.2m);
+                Set(C<Control>("nudSleepVoltageThreshold"), 2.3m);
                 Set(C<Control>("nudSetSleepTimer"), 300);
             });
             Sends(() => Click("btnSendSleepSettings"),
-                "5C2 D9 03 F0 00 40 01 00 FB", "5C2 DC 00 F0 10 E0 01 40 FB", "5C2 ED 01 2C 00 00 00 00 FB");
+                "5C2 D9 03 F0 00 E6 00 00 FB", "5C2 DC 00 F0 10 E0 00 E6 FB", "5C2 ED 01 2C 00 00 00 00 FB");
             Sends(() => Click("btnWakeUp"), "5C2 DB 00 00 00 00 00 00 FB");
 
-            _App.Feed("< 2C5 00 05 00 F0 10 E0 01 40");
+            _App.Feed("< 2C5 00 05 00 F0 10 E0 00 E6");
             Shows("lblSleepTimeoutCounter", "5 Min");
             Shows("lblSleepTimeoutBelowThreshold", "240 Min");
             Shows("lblSleepTimeoutAboveThreshold", "4320 Min");
-            Shows("lblSleepVoltageThreshold", "3.20 V");
+            Shows("lblSleepVoltageThreshold", "2.30 V");
             _App.Feed("< 2C5 00 00 00 00 00 00 00 00");
         }
 
@@ -584,14 +584,14 @@ namespace Tests
         {
             Sends(() => _App.Ui(() =>
             {
-                Set(C<Control>("nudThermalTemp"), 60);
+                Set(C<Control>("nudThermalTemp"), -10);
                 Set(C<Control>("nudLiftLockout"), 4);
                 Set(C<Control>("nudLimitedOp"), 2);
                 Click(C<Control>("btnTruckDerate"));
-            }), "5C2 7D 6E 04 02 00 00 00 FB");
+            }), "5C2 7D 28 04 02 00 00 00 FB");
 
-            Reply("6E 04 02 00 00 00 00 7B");
-            Shows("lblThermalTemp", "60 F");
+            Reply("28 04 02 00 00 00 00 7B");
+            Shows("lblThermalTemp", "-10 F");
             Shows("lblLiftLockout", "4 %");
             Shows("lblLimitedOp", "2 %");
         }

@@ -262,6 +262,17 @@ namespace Tests
             Assert.Contains("5C2 EA 4E 61 BC 00 00 00 FB", _App.Sent);
         }
 
+        [Fact]
+        public void HexRecordsAbove8000AreProgrammedAtTheirAddress()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "FirmwareTests_" + Guid.NewGuid().ToString("N") + ".hex");
+            File.WriteAllLines(path, new[] { ":087FF80001020304050607085D", ":088008001112131415161718CC", ":00000001FF" });
+            var bytes = new ZaltaLia.Isp(Program.Pack.CanBus).GetHexFileBytes(path);
+            File.Delete(path);
+            Assert.Equal(0x8010, bytes.Length);
+            Assert.Equal(new byte[] { 8, 0, 0, 0, 0, 0, 0, 0, 0, 0x11 }, bytes.Skip(0x7FFF).Take(10));
+        }
+
         public class ByName : ITestCaseOrderer
         {
             public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase =>

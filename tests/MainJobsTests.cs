@@ -208,6 +208,7 @@ namespace Tests
                 Assert.True(_App.WaitFor(() => Globals.IsGraphRunning && points[CurveTag.Current].Count >= 2));
                 Assert.Equal(12.5, _App.Ui(() => points[CurveTag.Current][0].Y));
                 Assert.Equal(85, _App.Ui(() => points[CurveTag.Soc][0].Y));
+                Assert.Equal("State of Charge", _App.Ui(() => zgc.GraphPane.YAxisList[zgc.GraphPane.CurveList["SOC"].YAxisIndex].Title.Text));
                 // Module 0x400 cell 1 (0x014F / 100) on the curve of BCM 1C2 module 1.
                 Assert.Equal(3.35, _App.Ui(() => points[CurveTag.Bms1C2Bmsm1Cell1][0].Y));
                 Assert.StartsWith("Pack SN: 12345678,", _App.Ui(() => zgc.GraphPane.Title.Text));

@@ -28,8 +28,10 @@ namespace Tests
             if (!_HeaterReplyFed)
             {
                 // getBcmSpecs also answers the heater settings (0x65: mode Automatic, 32/41 F,
-                // off at 20 % SOC, 32/41 F on charger), which the template's mode row reads.
-                _App.Feed("> 1C2 A2", "< 1C2 02 52 5B 14 08 52 5B 65", "> 5C2 A2", "< 1C2 02 52 5B 14 08 52 5B 65");
+                // off at 20 % SOC, 32/41 F on charger), which the template's mode row reads, and
+                // the quantum voltages (0x53: 3.40, 3.45, 3.50 V, as the template).
+                _App.Feed("> 1C2 A2", "< 1C2 02 52 5B 14 08 52 5B 65", "< 1C2 8C 91 96 00 00 00 00 53",
+                    "> 5C2 A2", "< 1C2 02 52 5B 14 08 52 5B 65", "< 1C2 8C 91 96 00 00 00 00 53");
                 _HeaterReplyFed = true;
             }
         }
@@ -124,6 +126,7 @@ namespace Tests
             Assert.Equal(("100", "Pass"), (Row("PackCapacity").Value, Row("PackCapacity").Result));
             Assert.Equal(("0", "Fail"), (Row("TransducerValue").Value, Row("TransducerValue").Result));
             Assert.Equal("Pass", Row("TempControlMode").Result);
+            Assert.Equal("Pass", Row("QuantumImbalVoltage").Result);
             var grid = _App.Get<DataGridView>(_Qa, "dgvChecklist");
             Assert.Equal(System.Drawing.Color.DarkSalmon, _App.Ui(() => grid.Rows.Cast<DataGridViewRow>()
                 .Single(r => ((QaChecklistViewModel)r.DataBoundItem).Setting == "Transducer Value").DefaultCellStyle.BackColor));
@@ -146,6 +149,8 @@ namespace Tests
             Assert.Contains("5C2 A9 96 8C 8E 82 64 87 FB", sent);
             // Discharge temperatures 40/45/50 F and 40/45/50 F, each + 50, as the template holds them.
             Assert.Contains("5C2 75 5A 5F 64 5A 5F 64 FB", sent);
+            // Heating: global on, discharge on, charge off, charge high and low on.
+            Assert.Contains("5C2 77 01 01 00 01 01 00 FB", sent);
             // Duty cycle 50 % to each of the three modules.
             Assert.Equal(3, sent.Count(l => l.Substring(4).StartsWith("73 32 ")));
             Assert.Equal("Pass", Row("PackCapacity").Result);
@@ -246,16 +251,37 @@ namespace Tests
         [Fact]
         public void ExternalCanCheckPassesOnlyWhenTheBdiAnswers()
         {
-            var label = _App.Get<Label>(_Qa, "lblExternal");
-            _App.Call(_Qa, "btnCheckExternal_Click", null, EventArgs.Empty);
-            Assert.Equal("Failed", _App.Ui(() => label.Text));
+            // The BCM's id changed to 1C3 as a factory run ends it: the old entry removed, the
+            // new id selected.
+            var bcm = Program.Pack.Bcms[0x1C2];
+            _App.Ui(() =>
+            {
+                Program.Pack.Bcms.Remove(0x1C2);
+                Program.Pack.Bcms[0x1C3] = bcm;
+                Program.MainForm.SelectedBcm("1C3");
+            });
+            try
+            {
+                var label = _App.Get<Label>(_Qa, "lblExternal");
+                _App.Call(_Qa, "btnCheckExternal_Click", null, EventArgs.Empty);
+                Assert.Equal("Failed", _App.Ui(() => label.Text));
 
-            // The BDI's 0x730 frame during the two-second wait.
-            var check = Task.Run(() => _App.Call(_Qa, "btnCheckExternal_Click", null, EventArgs.Empty));
-            Assert.True(System.Threading.SpinWait.SpinUntil(() => label.Text == "Checking...", 10000));
-            _App.Feed("< 730 01 00 00 00 00 00 00 00");
-            Assert.True(check.Wait(10000));
-            Assert.Equal("Passed", _App.Ui(() => label.Text));
+                // The BDI's 0x730 frame during the two-second wait.
+                var check = Task.Run(() => _App.Call(_Qa, "btnCheckExternal_Click", null, EventArgs.Empty));
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => label.Text == "Checking...", 10000));
+                _App.Feed("< 730 01 00 00 00 00 00 00 00");
+                Assert.True(check.Wait(10000));
+                Assert.Equal("Passed", _App.Ui(() => label.Text));
+            }
+            finally
+            {
+                _App.Ui(() =>
+                {
+                    Program.Pack.Bcms.Remove(0x1C3);
+                    Program.Pack.Bcms[0x1C2] = bcm;
+                    Program.MainForm.SelectedBcm("1C2");
+                });
+            }
         }
 
         /// <summary>The report's header text and its table rows as "cell|cell|cell|cell".</summary>

@@ -68,7 +68,7 @@ namespace Tests
                 _App.Feed("< 1C4 27 29 00 50 00 00 00 08",
                     "> 1C4 A2",
                     "< 1C4 00 00 00 01 2C 00 00 91",
-                    "< 1C4 0F 00 00 00 00 00 00 93",
+                    "< 1C4 17 00 00 00 00 00 00 93",
                     "< 1C4 00 00 00 00 01 00 00 95",
                     "< 1C4 00 00 30 39 00 00 00 AD",
                     "< 1C4 02 00 01 00 00 00 00 7D",
@@ -107,7 +107,7 @@ namespace Tests
             {
                 Assert.True(_App.WaitFor(() => _App.Get<TextBox>(ccs, "txtSerialNo").Text == "12345"));
                 Assert.True(_App.WaitFor(() => _App.Get<ComboBox>(ccs, "cbxTransducerValue").Text == "300"));
-                Assert.Equal(1.5m, _App.Ui(() => _App.Get<NumericUpDown>(ccs, "nudIgnoreCurrent").Value));
+                Assert.Equal(2.3m, _App.Ui(() => _App.Get<NumericUpDown>(ccs, "nudIgnoreCurrent").Value));
                 Assert.Equal("Normal", _App.Ui(() => _App.Get<ComboBox>(ccs, "cbxSensorPolarity").Text));
                 Assert.True(_App.WaitFor(() => _App.Get<TextBox>(ccs, "txtFirmware").Text == "2.0.1.0"));
                 Assert.True(_App.WaitFor(() => _App.Get<TextBox>(ccs, "txtCurrent").Text == "2.5"));
@@ -488,11 +488,11 @@ namespace Tests
                     "< 1C2 00 E1 01 C2 13 88 00 55",
                     "< 1C2 00 05 00 06 00 07 02 50");
                 Assert.True(_App.WaitFor(() => _App.Get<Label>(quantum, "lblTimeout").Text == "30 s"));
-                Assert.Equal(3.58, double.Parse(_App.Ui(() => _App.Get<Label>(quantum, "lblVoltage2").Text)), 5);
+                Assert.Equal("3.58", _App.Ui(() => _App.Get<Label>(quantum, "lblVoltage2").Text));
                 Assert.Equal("10 A", _App.Ui(() => _App.Get<Label>(quantum, "lblCurrent").Text));
                 Assert.True(_App.WaitFor(() => _App.Get<Label>(quantum, "lblMinutes3").Text == "180"));
                 Assert.True(_App.WaitFor(() => _App.Get<Label>(quantum, "lblFactor3").Text == "5%"));
-                Assert.Equal(0.225, double.Parse(_App.Ui(() => _App.Get<Label>(quantum, "lblFactor1").Text).TrimEnd('%')), 5);
+                Assert.Equal("0.225%", _App.Ui(() => _App.Get<Label>(quantum, "lblFactor1").Text));
                 Assert.True(_App.WaitFor(() => _App.Get<Label>(quantum, "lblCell3").Text == "7"));
             }
         }

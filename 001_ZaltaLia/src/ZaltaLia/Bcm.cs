@@ -197,7 +197,7 @@ namespace ZaltaLia
         public double OptoParam1 { get; set; }
         public double OptoParam2 { get; set; }
         public int OptoParam3 { get; set; }
-        public int IgnoreCurrentLevel { get; set; }
+        public double IgnoreCurrentLevel { get; set; }
         public State DynamicShuntingMode { get; set; }
         public int OptoPolarityCharge { get; set; }
         public int OptoPolarityDischarge { get; set; }

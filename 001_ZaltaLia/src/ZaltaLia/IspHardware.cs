@@ -575,7 +575,7 @@ namespace ZaltaLia
                     var dlc = System.Convert.ToByte(line.Substring(i, 2), 16);
                     i = i + 2;
                     // Only the 16-bit address field is used.
-                    var address = System.Convert.ToInt16(line.Substring(i, 4), 16); //start address
+                    var address = System.Convert.ToUInt16(line.Substring(i, 4), 16); //start address
                     i += 4;
                     var recordType = System.Convert.ToByte(line.Substring(i, 2), 16);
                     //extended address

@@ -469,9 +469,9 @@ namespace ZaltaLia
                                         break;
 
                                     case 0x53:
-                                        Bcms[message.ID].QuantumImbalVoltage[0] = ((message.Data[0] + 200) / 100.0f);
-                                        Bcms[message.ID].QuantumImbalVoltage[1] = ((message.Data[1] + 200) / 100.0f);
-                                        Bcms[message.ID].QuantumImbalVoltage[2] = ((message.Data[2] + 200) / 100.0f);
+                                        Bcms[message.ID].QuantumImbalVoltage[0] = ((message.Data[0] + 200) / 100.0);
+                                        Bcms[message.ID].QuantumImbalVoltage[1] = ((message.Data[1] + 200) / 100.0);
+                                        Bcms[message.ID].QuantumImbalVoltage[2] = ((message.Data[2] + 200) / 100.0);
                                         Bcms[message.ID].QuantumBalancing = (State)message.Data[4];
                                         Bcms[message.ID].QuantumCurrentRampDown = message.Data[5];
                                         Bcms[message.ID].QuantumRampDownTimeout = message.Data[6];
@@ -487,9 +487,9 @@ namespace ZaltaLia
 
                                     case 0x55:
                                         // Time factors are in thousandths. A raw 1500 gives 1.5.
-                                        Bcms[message.ID].QuantumTimeFactor[0] = ((message.Data[0] << 8) + message.Data[1]) / 1000.0f;
-                                        Bcms[message.ID].QuantumTimeFactor[1] = ((message.Data[2] << 8) + message.Data[3]) / 1000.0f;
-                                        Bcms[message.ID].QuantumTimeFactor[2] = ((message.Data[4] << 8) + message.Data[5]) / 1000.0f;
+                                        Bcms[message.ID].QuantumTimeFactor[0] = ((message.Data[0] << 8) + message.Data[1]) / 1000.0;
+                                        Bcms[message.ID].QuantumTimeFactor[1] = ((message.Data[2] << 8) + message.Data[3]) / 1000.0;
+                                        Bcms[message.ID].QuantumTimeFactor[2] = ((message.Data[4] << 8) + message.Data[5]) / 1000.0;
                                         Bcms[message.ID].CommandCompleted.Invoke(message.Data[7]);
                                         break;
 
@@ -756,7 +756,7 @@ namespace ZaltaLia
                                         break;
 
                                     case 0x93:
-                                        Bcms[message.ID].IgnoreCurrentLevel = message.Data[0] / 10;
+                                        Bcms[message.ID].IgnoreCurrentLevel = message.Data[0] / 10.0;
                                         Bcms[message.ID].DynamicShuntingMode = (State)message.Data[1];
                                         Bcms[message.ID].OptoPolarityCharge = (message.Data[2] >> 1) & 0b1;
                                         Bcms[message.ID].OptoPolarityDischarge = (message.Data[2] >> 0) & 0b1;
@@ -905,7 +905,7 @@ namespace ZaltaLia
                                         break;
 
                                     case 0x93:
-                                        Ccses[message.ID].IgnoreCurrentLevel = message.Data[0] / 10.0f;
+                                        Ccses[message.ID].IgnoreCurrentLevel = message.Data[0] / 10.0;
                                         Ccses[message.ID].CommandCompleted.Invoke(message.Data[7]);
                                         break;
 
@@ -1050,8 +1050,8 @@ namespace ZaltaLia
                             }
                             break;
 
-                        // These frames always update BCM 450, regardless of which BCM is
-                        // connected. They are dropped by the catch if 450 has not reported yet.
+                        // The EWS frame always updates BCM 450 and the external response the
+                        // current BCM. Each is dropped by the catch if its BCM has not reported yet.
                         case 1200:
                             Bcms[450].EwsActive = ((message.Data[7] >> 4) & 0b1) == 0b1;
                             Bcms[450].EwsWarning = ((message.Data[7] >> 5) & 0b1) == 0b1;
@@ -1060,7 +1060,7 @@ namespace ZaltaLia
                             break;
                         
                         case 1840:     // TX        //BDI_Comm_Response on external CAN
-                            Bcms[450].ExternalConnected = true;
+                            Bcms[CurrentBcmId].ExternalConnected = true;
                             break;
 
                         case 524:
@@ -1671,9 +1671,9 @@ namespace ZaltaLia
                             break;
 
                         case 0x53:
-                            Bcms[message.ID].QuantumImbalVoltage[0] = ((message.Data[0] + 200) / 100.0f);
-                            Bcms[message.ID].QuantumImbalVoltage[1] = ((message.Data[1] + 200) / 100.0f);
-                            Bcms[message.ID].QuantumImbalVoltage[2] = ((message.Data[2] + 200) / 100.0f);
+                            Bcms[message.ID].QuantumImbalVoltage[0] = ((message.Data[0] + 200) / 100.0);
+                            Bcms[message.ID].QuantumImbalVoltage[1] = ((message.Data[1] + 200) / 100.0);
+                            Bcms[message.ID].QuantumImbalVoltage[2] = ((message.Data[2] + 200) / 100.0);
                             Bcms[message.ID].QuantumBalancing = (State)message.Data[4];
                             Bcms[message.ID].QuantumCurrentRampDown = message.Data[5];
                             Bcms[message.ID].QuantumRampDownTimeout = message.Data[6];
@@ -1688,9 +1688,9 @@ namespace ZaltaLia
                             break;
 
                         case 0x55:
-                            Bcms[message.ID].QuantumTimeFactor[0] = ((message.Data[0] << 8) + message.Data[1]) / 1000.0f;
-                            Bcms[message.ID].QuantumTimeFactor[1] = ((message.Data[2] << 8) + message.Data[3]) / 1000.0f;
-                            Bcms[message.ID].QuantumTimeFactor[2] = ((message.Data[4] << 8) + message.Data[5]) / 1000.0f;
+                            Bcms[message.ID].QuantumTimeFactor[0] = ((message.Data[0] << 8) + message.Data[1]) / 1000.0;
+                            Bcms[message.ID].QuantumTimeFactor[1] = ((message.Data[2] << 8) + message.Data[3]) / 1000.0;
+                            Bcms[message.ID].QuantumTimeFactor[2] = ((message.Data[4] << 8) + message.Data[5]) / 1000.0;
                             Bcms[message.ID].CommandCompleted.Invoke(message.Data[7]);
                             break;
 
@@ -1930,7 +1930,7 @@ namespace ZaltaLia
                             break;
 
                         case 0x93:
-                            Bcms[message.ID].IgnoreCurrentLevel = message.Data[0] / 10;
+                            Bcms[message.ID].IgnoreCurrentLevel = message.Data[0] / 10.0;
                             Bcms[message.ID].DynamicShuntingMode = (State)message.Data[1];
                             Bcms[message.ID].OptoPolarityCharge = (message.Data[2] >> 1) & 0b1;
                             Bcms[message.ID].OptoPolarityDischarge = (message.Data[2] >> 0) & 0b1;
@@ -2919,7 +2919,7 @@ namespace ZaltaLia
             // Packs the mode into byte 1, the timeout into byte 2, and the voltage in hundredths
             // from byte 3 upward. For 0.5 V, 50 lands in byte 4 after WriteToCan's shift. The
             // timeout must be below 256.
-            var data = sleepMode + (sleepTimeoutBelowThreshold * 256) + ((ulong)(voltageThreshold * 100) * 16777216);
+            var data = sleepMode + (sleepTimeoutBelowThreshold * 256) + ((ulong)Math.Round(voltageThreshold * 100) * 16777216);
 
             WriteToCan("setCsmToSleep", data);
         }
@@ -2928,7 +2928,7 @@ namespace ZaltaLia
         {
             // Each field is byte-swapped to big-endian and placed 16 bits apart. A voltage above
             // 655.35 V overflows its slot.
-            var data = (ZaltaLia.Helpers.SwapMsbLsb(sleepTimeoutBelowThreshold)) + (ZaltaLia.Helpers.SwapMsbLsb(sleepTimeoutAboveThreshold) << 16) + (ZaltaLia.Helpers.SwapMsbLsb(voltageThreshold * 100) << 32);
+            var data = (ZaltaLia.Helpers.SwapMsbLsb(sleepTimeoutBelowThreshold)) + (ZaltaLia.Helpers.SwapMsbLsb(sleepTimeoutAboveThreshold) << 16) + (ZaltaLia.Helpers.SwapMsbLsb(Math.Round(voltageThreshold * 100)) << 32);
 
             WriteToCan("setCsmSleepParam", data);
         }

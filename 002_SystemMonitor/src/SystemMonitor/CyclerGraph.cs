@@ -678,7 +678,7 @@ namespace SystemMonitor
 
             _Curves[CurveTag.Soc] = _Zgc.GraphPane.AddCurve("SOC",
                 _DataPoints[CurveTag.Soc], Color.Orange, SymbolType.None);
-            _Curves[CurveTag.Soc].YAxisIndex = 1;
+            _Curves[CurveTag.Soc].YAxisIndex = 4;
 
             // Cell voltage axis
             Y6Axis.IsVisible = false;

@@ -482,7 +482,7 @@ namespace SystemMonitor.Controls
         {
             // The temperature has the same +50 offset, so 25 becomes 75. Lift lockout goes in byte
             // 1 and limited operation in byte 2.
-            ulong derateTemp = (ulong)nudThermalTemp.Value + 50;
+            ulong derateTemp = (ulong)(nudThermalTemp.Value + 50);
             ulong liftLockout = (ulong)nudLiftLockout.Value << 8;
 
             ulong data = derateTemp + liftLockout + (((ulong)nudLimitedOp.Value << 16));

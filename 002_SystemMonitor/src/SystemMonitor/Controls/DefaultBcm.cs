@@ -35,7 +35,7 @@ namespace SystemMonitor.Controls
         public int LatchZeroSocVoltage { get; set; }
         public Polarity SensorPolarity { get; set; }
         public int TransducerValue { get; set; }
-        public int IgnoreCurrentLevel { get; set; }
+        public double IgnoreCurrentLevel { get; set; }
         public int OverCurrentDischarge { get; set; }
         public int OverCurrentCharge { get; set; }
         public int SoftShortDischarge { get; set; }

@@ -1014,8 +1014,8 @@ namespace SystemMonitor.Controls
                     Program.Pack.WriteToCan("setSocDerating", canCmd);
                     break;
                 case Factory.TempControl:
-                    Program.Pack.SetTemperatureControlStates(bcm.TemperatureControlState.Value, bcm.TemperatureControlStateCharge.Value
-                        , bcm.TemperatureControlStateDischarge.Value, bcm.TemperatureControlStateChargeHigh.Value, bcm.TemperatureControlStateChargeLow.Value);
+                    Program.Pack.SetTemperatureControlStates(bcm.TemperatureControlState.Value, bcm.TemperatureControlStateDischarge.Value
+                        , bcm.TemperatureControlStateCharge.Value, bcm.TemperatureControlStateChargeHigh.Value, bcm.TemperatureControlStateChargeLow.Value);
                     break;
                 case Factory.Thermistor:
                     var states = bcm.ThermistorStates.Select(t=> t.Value.Value).ToArray();
@@ -1399,14 +1399,14 @@ namespace SystemMonitor.Controls
 
         private void btnCheckExternal_Click(object sender, EventArgs e)
         {
-            // This always checks the controller at 0x1C2. The flag is expected to be set by
+            // This checks the current controller. The flag is expected to be set by
             // replies arriving during the two-second wait, which blocks the UI thread.
-            Program.Pack.Bcms[0x1C2].ExternalConnected = false;
+            Program.Pack.Bcms[Program.Pack.CurrentBcmId].ExternalConnected = false;
             lblExternal.BackColor = Color.LightYellow;
             lblExternal.Text = "Checking...";
             Helpers.Sleep(2000);
-            lblExternal.BackColor = (Program.Pack.Bcms[0x1C2].ExternalConnected) ? Color.LightGreen : Color.Red;
-            lblExternal.Text = (Program.Pack.Bcms[0x1C2].ExternalConnected) ? "Passed" : "Failed";
+            lblExternal.BackColor = (Program.Pack.Bcms[Program.Pack.CurrentBcmId].ExternalConnected) ? Color.LightGreen : Color.Red;
+            lblExternal.Text = (Program.Pack.Bcms[Program.Pack.CurrentBcmId].ExternalConnected) ? "Passed" : "Failed";
 
         }
     }
