@@ -98,6 +98,12 @@ namespace Tests
         private Control Main(string name) => _App.Get<Control>(_App.Form, name);
 
         [Fact]
+        public void StartUpReadFillsTheTabBeforeItIsShown()
+        {
+            Assert.Equal("12345678", _App.AdminSerialAfterStart);
+        }
+
+        [Fact]
         public void ZeroCurrentSendsCeAndShowsTheCurrentFromThePack()
         {
             Sends(() => Click("btnZeroCurrent"), "5C2 CE 00 00 00 00 00 00 FB");

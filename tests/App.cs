@@ -22,6 +22,8 @@ namespace Tests
         public readonly List<string> Dialogs = new List<string>();
         public readonly List<string> DialogMessages = new List<string>();
         public DialogResult DialogAnswer = DialogResult.OK;
+        /// <summary>The Admin tab's serial number once the start-up read is over, before any test shows the tab.</summary>
+        public readonly string AdminSerialAfterStart;
         private readonly System.Threading.Timer _DialogWatcher;
 
         public App()
@@ -38,6 +40,9 @@ namespace Tests
             Assert.True(SpinWait.SpinUntil(() => Program.MainForm != null && Program.MainForm.IsHandleCreated, 30000), "the main window did not open");
             _DialogWatcher = new System.Threading.Timer(_ => AnswerDialogs(), null, 200, 200);
             Assert.True(WaitFor(() => Program.Pack.CanBus != null && Program.Pack.CanBus.IsConnected), "the pack did not connect");
+            var serial = Get<Label>(Get<Control>(Form, "ucAdmin"), "lblSerialNo");
+            WaitFor(() => serial.Text == "12345678");
+            AdminSerialAfterStart = Ui(() => serial.Text);
         }
 
         public MainForm Form => Program.MainForm;

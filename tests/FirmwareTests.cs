@@ -201,35 +201,50 @@ namespace Tests
         [Fact]
         public void RestoreSettingsSendsTheSavedValues()
         {
-            _App.Feed("< 1C2 00 00 00 05 00 00 00 3A", "< 1C2 00 01 00 FB FF 00 00 3A");
-            Assert.True(_App.WaitFor(() => Program.Pack.Bcms[0x1C2].TemperatureCompensations.Any(t => t.Item1 == 1 && t.Item2 == -5)));
+            // Module 0x400 (1024) sensor 0: 22 degrees, count 11.
+            _App.Feed("< 1C2 00 00 00 05 00 00 00 3A", "< 1C2 00 01 00 FB FF 00 00 3A", "< 1C2 00 12 00 0B 00 00 00 3E");
+            Assert.True(_App.WaitFor(() => Program.Pack.Bcms[0x1C2].TemperatureCompensations.Any(t => t.Item1 == 1 && t.Item2 == -5)
+                                           && Program.Pack.Bmses[1024].CellTemperatureHistogram.Any(h => h.Item2 == 22)));
             Click("btnSaveSettingsToFile");
             string path = Path.GetFullPath(Path.Combine("logs", "LiftPackFirmwareSettings_2.0.5.1_12345678.json"));
             var saved = JsonConvert.DeserializeObject<FirmwareSettings>(File.ReadAllText(path));
 
+            var boxes = new[] { "chbRestoreSerialNo", "chbRestoreTempComps", "chbRestoreCapacity", "chbRestoreHistograms", "chbVref" };
             _App.Ui(() =>
             {
-                foreach (var name in new[] { "chbRestoreSerialNo", "chbRestoreTempComps", "chbRestoreCapacity" })
+                foreach (var name in boxes)
                 {
                     _App.Get<CheckBox>(_Uc, name).Checked = true;
                 }
             });
             AnswerFileDialog(path);
             _App.ClearSent();
-            Click("btnRestoreSettings");
-            _App.Ui(() =>
+            // A pack on firmware after 2.0.7.1 takes Vref; no update has run since the start.
+            typeof(FirmwareUserControl).GetProperty("_Old_FW_Ver", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(_Uc, null);
+            _App.Ui(() => Program.Pack.Bcms[0x1C2].FirmwareVersion = 0x02000702);
+            try
             {
-                foreach (var name in new[] { "chbRestoreSerialNo", "chbRestoreTempComps", "chbRestoreCapacity" })
+                Click("btnRestoreSettings");
+            }
+            finally
+            {
+                _App.Ui(() =>
                 {
-                    _App.Get<CheckBox>(_Uc, name).Checked = false;
-                }
-            });
+                    Program.Pack.Bcms[0x1C2].FirmwareVersion = 0x02000501;
+                    foreach (var name in boxes)
+                    {
+                        _App.Get<CheckBox>(_Uc, name).Checked = false;
+                    }
+                });
+            }
 
             var sent = _App.Sent;
             Assert.Contains("5C2 EA 4E 61 BC 00 00 00 FB", sent);
             Assert.NotEmpty(saved.Bcm.TemperatureCompensations);
             Assert.All(saved.Bcm.TemperatureCompensations, t => Assert.Contains($"5C2 8B {t.Item1:X2} {t.Item2 & 0xFF:X2} {(t.Item2 >> 8) & 0xFF:X2} 00 00 00 FB", sent));
             Assert.Contains($"5C2 22 {saved.Bcm.PackCapacity:X2} 00 00 00 00 00 FB", sent);
+            Assert.Contains(sent, l => l.StartsWith("5C2 E7 "));
+            Assert.Contains("5C2 5E 12 00 0B 00 00 00 FB", sent);
         }
 
         [Fact]

@@ -59,6 +59,32 @@ namespace Tests
         }
 
         [Fact]
+        public void Job1_RunConnectsAndReadsAfterAStartWithNoAdapter()
+        {
+            var run = _App.Get<Button>(_App.Form, "btnRun");
+            var onClick = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            _App.Ui(() => Program.Pack.Disconnect());
+            Environment.SetEnvironmentVariable("PCAN_BUS", null);
+            int dialogs = _App.DialogMessages.Count;
+            try
+            {
+                _App.Ui(() => onClick.Invoke(run, new object[] { EventArgs.Empty }));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PCAN_BUS", App.Bus);
+            }
+            Assert.Equal("No CAN dongle found.", _App.DialogMessages.Skip(dialogs).Single());
+            Assert.False(Program.Pack.CanBus.IsConnected);
+
+            _App.ClearSent();
+            _App.Ui(() => onClick.Invoke(run, new object[] { EventArgs.Empty }));
+            Assert.True(Program.Pack.CanBus.IsConnected);
+            Assert.True(_App.WaitFor(() => _App.Sent.Any(s => s.Substring(4, 2) == "A2")));
+            Assert.True(_App.WaitFor(ReadDone));
+        }
+
+        [Fact]
         public void Job2_ModuleTableShowsCellsSumTemperatureAndMarksTheHighestCell()
         {
             var modules = _App.Get<DataGridView>(_App.Form, "dataGridView3");

@@ -127,6 +127,10 @@ namespace Tests
                 }
                 Assert.Equal(new byte[] { 0x23, 0x01, 2, 1, 2, 0xFF }, wire);
                 Assert.Equal(1, relay.Written);
+
+                // Disconnecting, as the program does when its window closes, closes the relay's connection.
+                relay.Disconnect();
+                Assert.Equal(0, stream.Read(wire, 0, 6));
             }
             finally
             {
@@ -155,6 +159,8 @@ namespace Tests
                 };
                 Task.Run(() => _Can.Connect(TPCANBaudrate.PCAN_BAUD_125K));
             }
+
+            public void Disconnect() => _Can.Disconnect();
 
             public string NextReceived()
             {

@@ -293,8 +293,8 @@ namespace ZaltaLia
 
                 // Get a stream object for reading and writing
                 stream = client.GetStream();
-                // A foreground thread, so it keeps the process alive until the stream ends.
-                Thread ListenThread = new Thread(new ParameterizedThreadStart(MessageListener));
+                // A background thread, so it does not keep the process alive once the program ends.
+                Thread ListenThread = new Thread(new ParameterizedThreadStart(MessageListener)) { IsBackground = true };
                 ListenThread.Start(client);
             }
             catch (SocketException e)
@@ -306,7 +306,7 @@ namespace ZaltaLia
 
         /// <summary>
         /// Stops polling before releasing the transport, so no read runs against a closed handle.
-        /// On the TCP path only the listener stops; an accepted client stays open.
+        /// On the TCP path the listener stops and the accepted client's stream is closed.
         /// </summary>
         public void Disconnect()
         {
@@ -323,6 +323,7 @@ namespace ZaltaLia
             else if (this.server != null)
             {
                 this.server.Stop();
+                this.stream?.Close();
             }
 
             this.IsConnected = false;

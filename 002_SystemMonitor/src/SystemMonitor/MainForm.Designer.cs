@@ -150,6 +150,7 @@ namespace SystemMonitor
             this.button221 = new System.Windows.Forms.Button();
             this.button223 = new System.Windows.Forms.Button();
             this.gbCurrent = new System.Windows.Forms.GroupBox();
+            this.btnRun = new System.Windows.Forms.Button();
             this.button21 = new System.Windows.Forms.Button();
             this.button159 = new System.Windows.Forms.Button();
             this.thermal_cal_button = new System.Windows.Forms.Button();
@@ -263,6 +264,7 @@ namespace SystemMonitor
             this.tpPackInformation.Controls.Add(this.gbBuzzer);
             this.tpPackInformation.Controls.Add(this.gbSerialNumber);
             this.tpPackInformation.Controls.Add(this.gbCurrent);
+            this.tpPackInformation.Controls.Add(this.btnRun);
             this.tpPackInformation.Controls.Add(this.lblCurrentHistogram);
             this.tpPackInformation.Controls.Add(this.richTextBox2);
             this.tpPackInformation.Controls.Add(this.lblTempComps);
@@ -1635,6 +1637,16 @@ namespace SystemMonitor
             this.button21.UseVisualStyleBackColor = true;
             this.button21.Click += new System.EventHandler(this.button21_Click);
             // 
+            // btnRun
+            // 
+            this.btnRun.Location = new System.Drawing.Point(1076, 382);
+            this.btnRun.Name = "btnRun";
+            this.btnRun.Size = new System.Drawing.Size(174, 24);
+            this.btnRun.TabIndex = 16;
+            this.btnRun.Text = "Run";
+            this.btnRun.UseVisualStyleBackColor = true;
+            this.btnRun.Click += new System.EventHandler(this.btnRun_Click);
+            // 
             // button159
             // 
             this.button159.Location = new System.Drawing.Point(6, 46);
@@ -1924,6 +1936,7 @@ namespace SystemMonitor
         private System.Windows.Forms.Button button221;
         private System.Windows.Forms.Button button223;
         private System.Windows.Forms.GroupBox gbCurrent;
+        private System.Windows.Forms.Button btnRun;
         private System.Windows.Forms.Button button21;
         private System.Windows.Forms.Button button159;
         private System.Windows.Forms.Button thermal_cal_button;

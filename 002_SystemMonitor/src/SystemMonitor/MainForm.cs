@@ -78,6 +78,22 @@ namespace SystemMonitor
             // Init Firmware tab
             this.ucFirmware.Init();
 
+            ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[450].CommandCompleted += this.ucLogData.OnBcmCommandCompleted;
+
+            // The Admin and Temperature tabs get their windows now, so that the replies to the
+            // start-up read reach them before they are first shown.
+            _ = this.ucAdmin.Handle;
+            _ = this.ucTemperature.Handle;
+
+            ConnectAndRead();
+        }
+
+        /// <summary>
+        /// Connects to the bus and, once connected, reads the pack and starts the UI timers. Run
+        /// at start-up and by the Pack Information tab's "Run" button.
+        /// </summary>
+        private void ConnectAndRead()
+        {
             // Attempt connecting to USB
             try
             {
@@ -88,8 +104,6 @@ namespace SystemMonitor
                 _Logger.Error(exception);
                 MessageBox.Show(exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-
-            ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[450].CommandCompleted += this.ucLogData.OnBcmCommandCompleted;
 
             // Reads and UI timers start only after a successful connection. On failure the tables
             // stay empty and no timers exist.
@@ -119,6 +133,12 @@ namespace SystemMonitor
                     setReadFactorySettingsToolStripMenuItem.PerformClick();
                 }
             }
+        }
+
+        private void btnRun_Click(object sender, EventArgs e)
+        {
+            if (Program.Pack.CanBus == null || !Program.Pack.CanBus.IsConnected)
+                ConnectAndRead();
         }
 
         private void OnBcmAdded(object sender, EventArgs e)

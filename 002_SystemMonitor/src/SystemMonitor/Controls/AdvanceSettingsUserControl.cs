@@ -35,7 +35,7 @@ namespace SystemMonitor.Controls
         private static string FormatMessage(FluxCANMessage message)
         {
             return DateTime.Now.ToString("HH:mm:ss.fff") + "  " + message.ID.ToString("X3") + "  " +
-                string.Join(" ", (message.Data ?? new byte[0]).Select(x => x.ToString("X2")));
+                string.Join(" ", (message.Data ?? new byte[0]).Take(message.DLC).Select(x => x.ToString("X2")));
         }
     }
 }

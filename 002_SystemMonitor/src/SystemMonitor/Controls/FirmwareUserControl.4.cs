@@ -172,6 +172,7 @@ namespace SystemMonitor.Controls
                 {
                     FirmwareSettings settings = new FirmwareSettings();
                     settings.Bcm = Program.Pack.Bcms[Program.Pack.CurrentBcmId].DeepCopyByExpressionTree();
+                    settings.Bmses = Program.Pack.Bmses.Values.Select(b => b.DeepCopyByExpressionTree()).ToList();
                     // The BCM section is always written, but the CCS section is added only when
                     // the current CCS id is present.
                     if (Program.Pack.Ccses.ContainsKey(Program.Pack.CurrentCcsId))

@@ -136,9 +136,10 @@ namespace SystemMonitor.Controls
             
             try
             {
-                // The selected version is taken from the live BCM, not from the file, so the
-                // file's version is only shown for the user to confirm.
-                Firmware.SelectedVersion = ((Bcm)Program.Pack.Bcms[Program.Pack.CurrentBcmId]).FirmwareVersion.ToFirmwareString();
+                // The selected version, and the firmware that Vref is checked against, are taken
+                // from the live BCM, not from the file, so the file's version is only shown for the
+                // user to confirm.
+                _Old_FW_Ver = Firmware.SelectedVersion = ((Bcm)Program.Pack.Bcms[Program.Pack.CurrentBcmId]).FirmwareVersion.ToFirmwareString();
                 FirmwareSettings data;
 
                 using (var file = File.OpenText(_FirmwareSettingsFilePath))
