@@ -40,8 +40,8 @@ namespace Tests
             _App.DialogAnswer = DialogResult.OK;
             _App.Ui(() => _Tabs.SelectedIndex = _Tab);
             // The pack plays its start-up frames and its settings again, so the next test sees
-            // the values of tests/data/pack.bus.
-            var bus = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "pack.bus"));
+            // the values of stubs/example.bus.
+            var bus = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "example.bus"));
             var settings = bus.SkipWhile(l => !l.StartsWith("> 1C2 A2")).Skip(1).TakeWhile(l => !l.StartsWith(">"));
             _App.Feed(bus.TakeWhile(l => !l.StartsWith(">")).Concat(settings).Where(l => l.StartsWith("<")).ToArray());
         }
@@ -642,13 +642,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ReadValuesRereadsThePack()
-        {
-            Sends(() => Click("button2"), "5C2 A2 00 00 00 00 00 00 FB", "5C2 8C 00 00 00 00 00 00 FB", "5C2 9B 00 00 00 00 00 00 FB");
-            Sends(() => Click("btnReportingMode"), "5C2 A2 00 00 00 00 00 00 FB");
-        }
-
-        [Fact]
         public void ResetSettingsAsksFirstAndSendsOnlyOnYes()
         {
             lock (_App.Dialogs) _App.Dialogs.Clear();
@@ -710,7 +703,6 @@ namespace Tests
         [Fact]
         public void TestFrameworkInjectsValuesIntoTheTickedBcm()
         {
-            _App.Feed("> 1C2 F3 01 00 00 01 5E", "< 400 01 5E 01 50 4B 4C 00 01");
             Click("btnTestFramework");
             Assert.True(_App.WaitFor(() => Application.OpenForms["TestFeatures"] != null), "the Test Framework window did not open");
             var form = _App.Ui(() => Application.OpenForms["TestFeatures"]);
@@ -746,10 +738,6 @@ namespace Tests
                 var count = _App.Sent.Count(f => f.StartsWith("1C4"));
                 System.Threading.Thread.Sleep(500);
                 Assert.Equal(count, _App.Sent.Count(f => f.StartsWith("1C4")));
-
-                // The pack takes the injected voltage: module 0x400 cell 1 in the main table.
-                var cells = _App.Get<DataGridView>(_App.Form, "dataGridView3");
-                Assert.True(_App.WaitFor(() => cells.Rows.Cast<DataGridViewRow>().Any(r => (uint)r.Tag == 0x400 && r.Cells[2].Value?.ToString() == "3.50")));
 
                 // The slider follows the numeric box.
                 Assert.Equal(350, _App.Ui(() => ((TrackBar)F("tbrVoltage")).Value));

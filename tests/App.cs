@@ -12,7 +12,7 @@ namespace Tests
 {
     /// <summary>
     /// The program as its users start it: Program.Main on its own UI thread, on the PCAN stand-in
-    /// with a bus file (tests/data/pack.bus, copied). Message boxes are answered with
+    /// with a bus file (stubs/example.bus, copied). Message boxes are answered with
     /// DialogAnswer; their titles and buttons are kept in Dialogs, their
     /// messages in DialogMessages.
     /// </summary>
@@ -28,7 +28,7 @@ namespace Tests
 
         public App()
         {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "pack.bus"), Bus, true);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "example.bus"), Bus, true);
             Environment.SetEnvironmentVariable("PCAN_BUS", Bus);
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             // The program's folder holds HexFiles, as the build makes it beside the program.

@@ -179,11 +179,13 @@ namespace Tests
         }
 
         [Fact]
-        public void SaveSettingsWritesThePackSettingsToJson()
+        public void SaveSettingsWritesThePackSettingsToJsonAndRestoreSendsThemBack()
         {
-            _App.Feed("< 1C2 00 00 00 05 00 00 00 3A", "< 1C2 00 01 00 FB FF 00 00 3A");
-            Assert.True(_App.WaitFor(() => Program.Pack.Bcms[0x1C2].TemperatureCompensations.Any(t => t.Item1 == 1 && t.Item2 == -5)));
-            string path = Path.Combine("logs", "LiftPackFirmwareSettings_2.0.5.1_12345678.json");
+            // Module 0x400 (1024) sensor 0: 22 degrees, count 11.
+            _App.Feed("< 1C2 00 00 00 05 00 00 00 3A", "< 1C2 00 01 00 FB FF 00 00 3A", "< 1C2 00 12 00 0B 00 00 00 3E");
+            Assert.True(_App.WaitFor(() => Program.Pack.Bcms[0x1C2].TemperatureCompensations.Any(t => t.Item1 == 1 && t.Item2 == -5)
+                                           && Program.Pack.Bmses[1024].CellTemperatureHistogram.Any(h => h.Item2 == 22)));
+            string path = Path.GetFullPath(Path.Combine("logs", "LiftPackFirmwareSettings_2.0.5.1_12345678.json"));
             File.WriteAllText(path, "{}");
             var baks = Directory.GetFiles("logs", "*.bak");
             Click("btnSaveSettingsToFile");
@@ -196,18 +198,6 @@ namespace Tests
             var bak = Assert.Single(Directory.GetFiles("logs", "*.bak").Except(baks));
             Assert.StartsWith(Path.Combine("logs", "LiftPackFirmwareSettings_2.0.5.1_12345678_"), bak);
             Assert.Equal("{}", File.ReadAllText(bak));
-        }
-
-        [Fact]
-        public void RestoreSettingsSendsTheSavedValues()
-        {
-            // Module 0x400 (1024) sensor 0: 22 degrees, count 11.
-            _App.Feed("< 1C2 00 00 00 05 00 00 00 3A", "< 1C2 00 01 00 FB FF 00 00 3A", "< 1C2 00 12 00 0B 00 00 00 3E");
-            Assert.True(_App.WaitFor(() => Program.Pack.Bcms[0x1C2].TemperatureCompensations.Any(t => t.Item1 == 1 && t.Item2 == -5)
-                                           && Program.Pack.Bmses[1024].CellTemperatureHistogram.Any(h => h.Item2 == 22)));
-            Click("btnSaveSettingsToFile");
-            string path = Path.GetFullPath(Path.Combine("logs", "LiftPackFirmwareSettings_2.0.5.1_12345678.json"));
-            var saved = JsonConvert.DeserializeObject<FirmwareSettings>(File.ReadAllText(path));
 
             var boxes = new[] { "chbRestoreSerialNo", "chbRestoreTempComps", "chbRestoreCapacity", "chbRestoreHistograms", "chbVref" };
             _App.Ui(() =>

@@ -16,7 +16,7 @@ namespace Tests
 {
     /// <summary>
     /// Connect and read, live tables, main page, re-read, shutdown, live graph, log-file plot,
-    /// data and CAN logging (JOBS.md jobs 1-4, 13, 57-61).
+    /// data and CAN logging (jobs 1-4, 13, 57-61).
     /// </summary>
     [Collection("App")]
     public class MainJobsTests
@@ -95,7 +95,7 @@ namespace Tests
                 _App.Feed("< 401 01 5A 01 5B 55 4B 00 01");
                 Assert.True(_App.WaitFor(() => Row401().Cells[3].Value?.ToString() == "3.47"));
                 Assert.Equal("3.46", _App.Ui(() => Row401().Cells[2].Value?.ToString()));
-                // Module V = 3.46 + 3.47 + 3.34 + 3.32 (frame 02 of pack.bus).
+                // Module V = 3.46 + 3.47 + 3.34 + 3.32 (frame 02 of example.bus).
                 Assert.Equal("13.59", _App.Ui(() => Row401().Cells[1].Value?.ToString()));
                 Assert.Equal("1 °C", _App.Ui(() => Row401().Cells[6].Value?.ToString()));
                 Assert.True(_App.WaitFor(() => Row401().Cells[3].Style.BackColor == Color.LightPink));

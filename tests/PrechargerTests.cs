@@ -158,7 +158,7 @@ namespace Tests
             _App.Ui(() => Get<NumericUpDown>("nudLowestStartVoltage").Value = _LowestStartVoltage);
             // Start reset the BCM and the stages changed its values: the pack sends its live frames
             // again and the program reads the BCM's data as at start-up.
-            _App.Feed(File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "pack.bus"))
+            _App.Feed(File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "example.bus"))
                 .TakeWhile(line => !line.StartsWith(">")).Where(line => line.StartsWith("<")).ToArray());
             _App.Ui(() => Program.Pack.ReadData());
             Assert.True(_App.WaitFor(() => Program.Pack.Bcms[450].CurrentHistogram.Any(h => h.Item1 == 5) &&

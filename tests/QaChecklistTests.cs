@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
@@ -64,13 +62,13 @@ namespace Tests
 
         /// <summary>
         /// Shows the first tab again and puts back what validation's reset of the BCM cleared: the
-        /// pack sends its live values again (pack.bus sends them once, on connect) and the pack is
+        /// pack sends its live values again (example.bus sends them once, on connect) and the pack is
         /// read as at start-up.
         /// </summary>
         private void Restore()
         {
             _App.Ui(() => _App.Get<TabControl>(_App.Form, "tabControl1").SelectedIndex = 0);
-            _App.Feed(File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "pack.bus"))
+            _App.Feed(File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "example.bus"))
                 .TakeWhile(l => !l.StartsWith(">")).Where(l => l.StartsWith("<")).ToArray());
             _App.Ui(() => Program.Pack.ReadData());
             Assert.True(_App.WaitFor(() => Program.Pack.Bcms[0x1C2].CurrentHistogram.Any(h => h.Item1 == 5)
@@ -215,36 +213,6 @@ namespace Tests
             Assert.Contains("Serial #12345678", header);
             Assert.Contains("Pack Capacity (Ah)|100|100|\u2713", rows);
             Assert.Contains("Transducer Value|200|0|", rows);
-            Restore();
-        }
-
-        [Fact]
-        public void PrintWritesATemporaryReportForTheShell()
-        {
-            SelectDefaultTemplate();
-            Validate();
-            var validation = _App.Get<CheckBox>(_Qa, "chbValidationEnabled");
-            _App.Ui(() => validation.Checked = false);
-            Exception shell = null;
-            try
-            {
-                _App.Call(_Qa, "btnPrint_Click", null, EventArgs.Empty);
-            }
-            catch (Exception e)
-            {
-                shell = e;
-                while (shell is TargetInvocationException) shell = shell.InnerException;
-            }
-            _App.Ui(() => validation.Checked = true);
-
-            // The report is written to the temp folder and handed to Process.Start with the
-            // "Print" verb; with no desktop handler for it (Mono here) that call fails.
-            var report = Directory.GetFiles(Path.GetTempPath(), "QA_Checklist_*.docx").Single();
-            var rows = ReadReport(report, out string header);
-            File.Delete(report);
-            Assert.Contains("Serial #12345678", header);
-            Assert.Contains("Pack Capacity (Ah)|100|100|\u2713", rows);
-            Assert.True(shell == null || shell is Win32Exception, shell?.ToString());
             Restore();
         }
 

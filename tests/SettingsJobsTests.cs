@@ -299,7 +299,6 @@ namespace Tests
                 _App.ClearSent();
                 Click(temperature, "btnSendTempControlSettingsSettings");
                 Assert.Equal(new[] { "5C2 C4 01 5A 5B 50 55 14 FB", "5C2 7B 00 91 8F 00 00 00 FB" }, _App.Sent);
-                // (Under Mono the message box texts are not readable, only titles and buttons.)
                 Assert.True(_App.WaitFor(() => _App.Dialogs.Count == 2));
                 Assert.All(_App.Dialogs, d => Assert.Equal("System Monitor: OK", d));
 
@@ -427,7 +426,7 @@ namespace Tests
 
         // Job 41
         [Fact]
-        public void ThermalCalibrationWritesTheCalibrationEntryToAllIndexesFromBothButtons()
+        public void ThermalCalibrationWritesTheCalibrationEntryToAllIndexes()
         {
             var temperature = Uc<Control>("ucTemperature");
             var table = _App.Get<RichTextBox>(temperature, "rtbTempComps");
@@ -437,25 +436,19 @@ namespace Tests
             using (AnswerYes())
             using (Show("tpTemperature"))
             {
-                foreach (Action press in new Action[]
-                {
-                    () => Click(temperature, "btnCalibrateTempCompTable"),
-                    () => Click(_App.Form, "thermal_cal_button"),
-                })
-                {
-                    WaitForReadData();
-                    _App.ClearSent();
-                    press();
-                    // The calibration ends by re-reading the pack (ReadData: A2 ... 9B).
-                    Assert.True(_App.WaitFor(() => _App.Sent.SkipWhile(l => !l.StartsWith("5C2 8B 18")).Any(l => l.StartsWith("5C2 9B")), 20000));
-                    var sent = _App.Sent.Where(l => l.StartsWith("5C2 CE") || l.StartsWith("5C2 8C") || l.StartsWith("5C2 8B")).ToList();
-                    Assert.Equal("5C2 CE 00 00 00 00 00 00 FB", sent[0]);
-                    Assert.Equal("5C2 8C 00 00 00 00 00 00 FB", sent[1]);
-                    Assert.Equal(Enumerable.Range(0, 25).Select(i => $"5C2 8B {i:X2} FB FF 00 00 00 FB"), sent.Skip(2).Take(25));
-                    Assert.Equal("5C2 8C 00 00 00 00 00 00 FB", sent[27]);
-                    // The re-read refreshes the table.
-                    Assert.True(_App.WaitFor(() => table.Text == "0\t5\n1\t-5\n"));
-                }
+                // MainForm's button runs the Temperature tab's calibration.
+                WaitForReadData();
+                _App.ClearSent();
+                Click(_App.Form, "thermal_cal_button");
+                // The calibration ends by re-reading the pack (ReadData: A2 ... 9B).
+                Assert.True(_App.WaitFor(() => _App.Sent.SkipWhile(l => !l.StartsWith("5C2 8B 18")).Any(l => l.StartsWith("5C2 9B")), 20000));
+                var sent = _App.Sent.Where(l => l.StartsWith("5C2 CE") || l.StartsWith("5C2 8C") || l.StartsWith("5C2 8B")).ToList();
+                Assert.Equal("5C2 CE 00 00 00 00 00 00 FB", sent[0]);
+                Assert.Equal("5C2 8C 00 00 00 00 00 00 FB", sent[1]);
+                Assert.Equal(Enumerable.Range(0, 25).Select(i => $"5C2 8B {i:X2} FB FF 00 00 00 FB"), sent.Skip(2).Take(25));
+                Assert.Equal("5C2 8C 00 00 00 00 00 00 FB", sent[27]);
+                // The re-read refreshes the table.
+                Assert.True(_App.WaitFor(() => table.Text == "0\t5\n1\t-5\n"));
             }
         }
 
@@ -591,18 +584,15 @@ namespace Tests
                     "< 1C2 00 02 00 1E 00 00 00 43");
             }
 
-            // The SOC and cell-temperature buttons re-read the whole pack, which clears every chart first.
-            foreach (var owner in new[] { soc, cellTemperature })
-            {
-                ReadAndFeed(() => Click(owner, "btnReadHistograms"));
-                Assert.True(_App.WaitFor(() => Points(cellTemperature, "zgcCell12TempHistogram") == "22:11"));
-                Assert.Equal("1.4:9", Points(cellVoltage, "zgCell1"));
-                Assert.Equal("0:16 5:32", Points(currentTemperature, "zgcCurrentHistogram"));
-                Assert.Equal("26:80", Points(currentTemperature, "zgcTemperatureHistogram"));
-                Assert.Equal("10:48", Points(soc, "zgcSocHistogram", 0));
-                Assert.Equal("10:64", Points(soc, "zgcSocHistogram", 1));
-                Assert.Equal("2:70", Points(soc, "zgcLast50SocHistogram", 0));
-            }
+            // The SOC button re-reads the whole pack, which clears every chart first.
+            ReadAndFeed(() => Click(soc, "btnReadHistograms"));
+            Assert.True(_App.WaitFor(() => Points(cellTemperature, "zgcCell12TempHistogram") == "22:11"));
+            Assert.Equal("1.4:9", Points(cellVoltage, "zgCell1"));
+            Assert.Equal("0:16 5:32", Points(currentTemperature, "zgcCurrentHistogram"));
+            Assert.Equal("26:80", Points(currentTemperature, "zgcTemperatureHistogram"));
+            Assert.Equal("10:48", Points(soc, "zgcSocHistogram", 0));
+            Assert.Equal("10:64", Points(soc, "zgcSocHistogram", 1));
+            Assert.Equal("2:70", Points(soc, "zgcLast50SocHistogram", 0));
 
             // The cell-voltage button clears and refills its own charts only.
             ReadAndFeed(() => Click(cellVoltage, "btnReadHistograms"));

@@ -53,8 +53,7 @@ namespace SystemMonitor
         /// </summary>
         public static bool IsDesignMode
         {
-            // Under the Windows Forms designer the template loading below is skipped. (The entry
-            // assembly is null there, but also under a test host, so it does not tell.)
+            // Under the Windows Forms designer the template loading below is skipped.
             get { return System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime; }
         }
 

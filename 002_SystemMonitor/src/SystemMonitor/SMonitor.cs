@@ -73,7 +73,7 @@ namespace SystemMonitor
                         _DataReaderTimerState++;
                     }
                     break;
-                // States 5 and 6 do nothing, leaving two idle ticks before the timer stops.
+                // States 5 and 6 only advance, leaving two idle ticks before the timer stops.
                 case 5:
                     _DataReaderTimerState++;
                     break;

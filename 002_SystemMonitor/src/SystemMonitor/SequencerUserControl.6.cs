@@ -199,8 +199,7 @@ namespace SystemMonitor
                 content.Add("Attachment2", _PackGraphPath);
             }
 
-            // A failed send goes to Application.ThreadException as it does from a Windows timer
-            // tick; under Mono it would otherwise end the UI thread.
+            // A failed send goes to Application.ThreadException.
             try
             {
                 Email.Send(content);

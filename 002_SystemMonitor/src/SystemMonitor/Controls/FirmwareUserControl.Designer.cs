@@ -24,11 +24,11 @@ namespace SystemMonitor.Controls
 
         #region Component Designer generated code
 
+#if DUPLICATE_OF_FIRMWAREUSERCONTROL_7
         /// <summary> 
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.
         /// </summary>
-#if DUPLICATE_OF_FIRMWAREUSERCONTROL_7
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
