@@ -194,11 +194,36 @@ namespace Tests
             var states = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs", "system_monitor_sequencer.log"));
             Assert.Contains($"SerialNo={Serial}", states);
             Assert.Contains("SequencerState=Cycle", states);
+
+            // Charged to 100 % with no current: the internal charger check waits for it.
+            _App.Ui(() => Get<NumericUpDown>("nudImpedancePause").Value = 1);
+            _App.Feed("< 1C2 27 10 64 4B 00 03 52 08");
+            TickCyclerUntil("CheckInternalCharger");
+            for (int i = 0; i < 3; i++)
+            {
+                Tick("CyclerTimer_Tick", "CyclerTimer");
+            }
+            Assert.Equal("CheckInternalCharger", _App.Ui(() => State("_CyclerState").ToString()));
+            // 20 A from the internal charger: the balance runs on it, not on the external
+            // charger and Anderson relays.
+            _App.Feed("< 1C2 27 D8 64 4B 00 03 52 08");
+            TickCyclerUntil("PauseForBalance");
+            for (int i = 0; i < 3; i++)
+            {
+                Tick("CyclerTimer_Tick", "CyclerTimer");
+            }
+            Assert.True(_App.Ui(() => Contactors.outputs[7] && !Contactors.outputs[14] && !Contactors.outputs[0]));
+            _App.Ui(() => Get<NumericUpDown>("nudImpedancePause").Value = 300);
         }
 
         [Fact]
         public void StopCyclerEndsTheRunWithTheReportTheGraphAndAMail()
         {
+            // A pack cycled before left 3.0 Ah at the end of its discharge.
+            foreach (var field in new[] { "_EnergyLeftForMaxTest", "_EnergyLeftForMaxTestResult" })
+            {
+                typeof(SequencerUserControl).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(_Sequencer, 3.0);
+            }
             StartCycle();
             TickCyclerUntil("ChargeTillImpedance3");
             File.Delete(Log("_pack_software_report.txt"));
@@ -211,6 +236,8 @@ namespace Tests
             Assert.Equal("Stopped", _App.Ui(() => Packs.Rows[0].Cells["PackStatus"].Value));
             var report = File.ReadAllText(Log("_pack_software_report.txt"));
             Assert.Contains("Grand Result:", report);
+            // This pack was stopped before any discharge.
+            Assert.Contains("110 105 0.0", report);
             Assert.True(File.Exists(Log(".bmp")));
             var mail = _Smtp.Mails.Last();
             Assert.Contains("Cycler Stopped at Once!", mail);

@@ -223,6 +223,7 @@ namespace SystemMonitor
                         _PacksLeftToTopOff = 0;
                         SendEmail("Pack Started Cycling:", false);
                         _CyclerTest = new CyclerTest();
+                        _EnergyLeftForMaxTest = _EnergyLeftForMaxTestResult = 0;
                         _CyclerState = CyclerState.SetParameters;
                         _CycleContactorState = 0;
                         // Both counters start from the form value; CyclerTimer then drives the
