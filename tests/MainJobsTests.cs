@@ -179,10 +179,7 @@ namespace Tests
                     finally
                     {
                         // Connect again as MainForm_Load does, for the other tests.
-                        Program.Pack.Connect(SystemMonitor.Settings.PeakCanReadMessagesInterval, Globals.Baudrate);
-                        Program.Pack.CanBus.isFlashing = false;
-                        Program.Pack.CanBus.isExternalCAN = false;
-                        Program.Pack.ReadData();
+                        _App.Call(_App.Form, "ConnectAndRead");
                     }
                 });
                 Assert.True(Program.Pack.CanBus.IsConnected);
@@ -210,10 +207,7 @@ namespace Tests
                 }
                 finally
                 {
-                    Program.Pack.Connect(SystemMonitor.Settings.PeakCanReadMessagesInterval, Globals.Baudrate);
-                    Program.Pack.CanBus.isFlashing = false;
-                    Program.Pack.CanBus.isExternalCAN = false;
-                    Program.Pack.ReadData();
+                    _App.Call(_App.Form, "ConnectAndRead");
                 }
             });
             Assert.Equal(dialogs, _App.Dialogs.Count);

@@ -111,6 +111,10 @@ namespace SystemMonitor
             {
                 Program.Pack.ReadData();
 
+                // A reconnect replaces the timers of the previous connection.
+                _BmsUiTimer?.Stop();
+                _BcmUiTimer?.Stop();
+
                 // Create and start BMS UI update timer
                 _BmsUiTimer = new Timer(Settings.UiUpdateInterval);
                 _BmsUiTimer.Elapsed += this.OnBmsUiTimerTick;
