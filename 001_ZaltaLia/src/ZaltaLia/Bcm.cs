@@ -339,8 +339,7 @@ namespace ZaltaLia
 
         /// <summary>
         /// Empties the histogram lists in place and keeps the instances, so anything bound to them
-        /// keeps its reference. The fixed-size collections and the two time-between histograms are
-        /// not touched here.
+        /// keeps its reference. The fixed-size collections are not touched here.
         /// </summary>
         public void ClearCollections()
         {
@@ -351,6 +350,8 @@ namespace ZaltaLia
             SocDischargeHistogram.Clear();
             SocLast50ChargeHistogram.Clear();
             SocLast50DischargeHistogram.Clear();
+            SocLast50TimeBetweenChargeDischargeHistogram.Clear();
+            SocLast50TimeBetweenDischargeChargeHistogram.Clear();
         }
 
     }
