@@ -107,7 +107,10 @@ namespace ZaltaLia
         /// </summary>
         public int MessageCount(uint messageId)
         {
-            return _Messages.Count(m => m.MessageId == messageId);
+            lock (_Messages)
+            {
+                return _Messages.Count(m => m.MessageId == messageId);
+            }
         }
     }
     /// <summary>
