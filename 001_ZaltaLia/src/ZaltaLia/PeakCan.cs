@@ -476,17 +476,17 @@ namespace ZaltaLia
                                 {
                                     fMessage = this.MessageConversion.ConvertPCANMessages(message);
                                     this.MessageReceived.Invoke(fMessage);
+                                    this.MessageTracker.AddMessage(fMessage);
                                 }
                             }
                             else
                             {
                                 fMessage = this.MessageConversion.ConvertPCANMessages(message);
                                 this.MessageReceived.Invoke(fMessage);
+                                this.MessageTracker.AddMessage(fMessage);
                             }
                         }
                         catch { }
-
-                        this.MessageTracker.AddMessage(fMessage);
                     }
                 }
                 else
