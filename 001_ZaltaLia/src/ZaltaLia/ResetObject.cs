@@ -32,6 +32,7 @@ namespace ZaltaLia
             PropertyInfo[] props = this.GetType().GetProperties();
             for (int i = 0; i < props.Length; i++)
             {
+                if (!props[i].CanWrite) continue;
                 // A property missing from the snapshot is set to null.
                 props[i].SetValue(this, this._PropertyValues.ContainsKey(props[i].
                     Name) ? this._PropertyValues[props[i].Name] : null, null);
