@@ -326,11 +326,11 @@ namespace SystemMonitor.Controls
                                 gbBMSMs.Controls.Add(userControls[id]);
                                 // Each panel's vertical position is worked out from how far its id
                                 // is from the controller's first listed id. For example, with
-                                // bms_location {10, 60}, a first id of 8 and id 10, 10 % 8 is 2,
+                                // bms_location {10, 60}, a first id of 8 and id 10, 10 - 8 is 2,
                                 // so the panel sits at y = 10 + 60 * 2 = 130.
                                 userControls[id].Location = new Point(2,
                                     bms_location[0] + bms_location[1] *
-                                    (int)(id % (bcm.BmsIds[0])));
+                                    (int)(id - (bcm.BmsIds[0])));
                             }
                         }
                         break;
@@ -366,7 +366,7 @@ namespace SystemMonitor.Controls
                         // later lines up with the panels that were rebuilt.
                         userControls[bms.Id].Location = new Point(2,
                             bms_location[0] + bms_location[1] *
-                            (int)(bms.Id % (Program.Pack.Bcms[Program.Pack.CurrentBcmId].BmsIds[0])));
+                            (int)(bms.Id - (Program.Pack.Bcms[Program.Pack.CurrentBcmId].BmsIds[0])));
                     }
                 }));
             }
