@@ -115,9 +115,10 @@ namespace SystemMonitor.Controls
 
                 if (_RestoreAllSettings || chbRestoreHistograms.Checked)
                 {
-                    // This is a string comparison, so histograms are restored only when the
-                    // selected version sorts after "1.21.46".
-                    if (Firmware.SelectedVersion.CompareTo("1.21.46") > 0)
+                    // The version part of the selection, before a node suffix such as " 1C2", is
+                    // compared as a firmware version, so histograms are restored only when it is
+                    // later than "1.21.46".
+                    if (Firmware.SelectedVersion.Split(' ')[0].CompareFirmwareTo("1.21.46") > 0)
                     {
                         foreach (var h in Node.CurrentHistogram)
                         {
