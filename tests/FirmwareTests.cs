@@ -235,6 +235,22 @@ namespace Tests
             Assert.Contains($"5C2 22 {saved.Bcm.PackCapacity:X2} 00 00 00 00 00 FB", sent);
             Assert.Contains(sent, l => l.StartsWith("5C2 E7 "));
             Assert.Contains("5C2 5E 12 00 0B 00 00 00 FB", sent);
+
+            // A file that is not a settings file: the error is shown and the tab works again.
+            string other = Path.GetFullPath(Path.Combine("logs", "NotASettingsFile.json"));
+            File.WriteAllText(other, "not a settings file");
+            _App.Ui(() => _App.Get<CheckBox>(_Uc, "chbRestoreSerialNo").Checked = true);
+            AnswerFileDialog(other);
+            try
+            {
+                Click("btnRestoreSettings");
+            }
+            finally
+            {
+                _App.Ui(() => _App.Get<CheckBox>(_Uc, "chbRestoreSerialNo").Checked = false);
+            }
+            Assert.True(_App.WaitFor(() => _App.DialogMessages.LastOrDefault() == "An unknown error occurred."));
+            Assert.True(_App.Ui(() => _App.Get<Button>(_Uc, "btnRestoreSettings").Enabled && _App.Get<Button>(_Uc, "btnSaveSettingsToFile").Enabled));
         }
 
         [Fact]

@@ -176,9 +176,8 @@ namespace SystemMonitor.Controls
             catch (Exception ex)
             {
                 MessageBox.Show("An unknown error occurred.", Settings.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // Rethrowing with "throw ex" resets the stack trace, and the controls stay
-                // disabled because re-enabling is skipped.
-                throw ex;
+                // The error is logged, and the controls are re-enabled below.
+                _Logger.Error(ex);
             }
 
             // Use helper method to enable all controls and set all settings again
@@ -216,11 +215,13 @@ namespace SystemMonitor.Controls
                     btnSaveSettingsToFile.Text = btnText + string.Concat(Enumerable.Repeat(".", ++i % 4));
                     new Task(() => { }).Wait(length);
                 }
+                if (task.IsFaulted)
+                    MessageBox.Show("The settings file was not written: " + task.Exception.GetBaseException().Message, Settings.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
                 MessageBox.Show("An unknown error occurred.", Settings.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                throw ex;
+                _Logger.Error(ex);
             }
 
             // Use helper method to enable all controls and set all settings again
