@@ -549,7 +549,7 @@ namespace SystemMonitor.Controls
 
             
             //Ccs Section
-            if (CcsInUse)
+            if (CcsInUse && Globals.DefaultSettings[Selected_Settings].Ccs != null)
             {
                 _QaChecklistItems["CcsSerialNo"].Result = (ccsCheck).ToPassFail();
                 _QaChecklistItems["CcsFirmware"].Result = ((ccsCheck) ? ccs.FirmwareVersion.ToFirmwareString() == Globals.DefaultSettings[Selected_Settings].Ccs.Firmware : false).ToPassFail();
