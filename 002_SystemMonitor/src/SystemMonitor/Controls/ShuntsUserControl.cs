@@ -23,9 +23,11 @@ namespace SystemMonitor.Controls
 
         private void ShuntsUserControl_Load(object sender, EventArgs e)
         {
-            // The handler is never unsubscribed, so it keeps this control reachable from the Bms.
+            // The handler is unsubscribed when this control is disposed, so the Bms does not keep it reachable.
             Bms.CommandCompletedDelegate bmsCommandCompletedHandler = (byte responseCode) => OnBmsCommandCompleted(Program.Pack.Bmses[controlId], responseCode);
-            Program.Pack.Bmses[controlId].CommandCompleted += bmsCommandCompletedHandler;
+            Bms subscribedBms = Program.Pack.Bmses[controlId];
+            subscribedBms.CommandCompleted += bmsCommandCompletedHandler;
+            this.Disposed += (s, a) => subscribedBms.CommandCompleted -= bmsCommandCompletedHandler;
             // Fills the inputs from the values already held, before any command completes. The
             // codes match the cases in OnBmsCommandCompleted.
             OnBmsCommandCompleted(Program.Pack.Bmses[controlId], 0x4B);
