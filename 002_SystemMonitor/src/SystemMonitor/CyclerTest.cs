@@ -81,8 +81,9 @@ namespace SystemMonitor {
                 RefreshVitals();
                 // Compares every pair of cells once (j > i). With cells 3.30, 3.32 and 3.40 and a
                 // tolerance of 0.05, only pairs involving 3.40 fail.
-                returningResult &= !_Voltages.SelectMany((e1, i) => _Voltages.Where((e2, j) => j > i && Math.Abs(e1 - e2) > Settings.CyclerTestBalanceVoltageTolerance)).Any();
-                SaveResult(CyclerTestType.BalanceVoltagesTolerance, returningResult);
+                bool toleranceResult = !_Voltages.SelectMany((e1, i) => _Voltages.Where((e2, j) => j > i && Math.Abs(e1 - e2) > Settings.CyclerTestBalanceVoltageTolerance)).Any();
+                SaveResult(CyclerTestType.BalanceVoltagesTolerance, toleranceResult);
+                returningResult &= toleranceResult;
             }
             return returningResult;
         }
@@ -233,19 +234,20 @@ namespace SystemMonitor {
             if (!Results.Keys.Contains(type)) {
                 RefreshVitals();
                 // The check only applies when the state of charge equals one of the two configured
-                // values exactly. At any other state of charge, true is saved and the type is
-                // locked, so later calls will not check again.
+                // values exactly. At any other state of charge, nothing is saved and true is
+                // returned, so later calls can still check.
                 if (type == CyclerTestType.DischargeVoltagesTolerance
                     && (_StateOfCharge == Settings.CyclerTestDischargeVoltageToleranceSoc1 || _StateOfCharge == Settings.CyclerTestDischargeVoltageToleranceSoc2)) {
                     result = !_Voltages.SelectMany((e1, i) => _Voltages.Where((e2, j) => j > i && Math.Abs(e1 - e2) > Settings.CyclerTestDischargeVoltageTolerance)).Any();
+                    SaveResult(type, result);
                 }
                 else {
                     if (type == CyclerTestType.ChargeVoltagesTolerance
                         && (_StateOfCharge == Settings.CyclerTestChargeVoltageToleranceSoc1 || _StateOfCharge == Settings.CyclerTestChargeVoltageToleranceSoc2)) {
                         result &= !_Voltages.SelectMany((e1, i) => _Voltages.Where((e2, j) => j > i && Math.Abs(e1 - e2) > Settings.CyclerTestChargeVoltageTolerance)).Any();
+                        SaveResult(type, result);
                     }
                 }
-                SaveResult(type, result);
             }
             return result;
         }
@@ -260,9 +262,12 @@ namespace SystemMonitor {
             // value.
             _EnergyLeftForMaxTestResult = energyLeftForMaxTestResult;
             if (!Results.Keys.Contains(CyclerTestType.Capacity)) {
-                // Uses the raw pack capacity as the settings key, not the main capacity that
-                // RefreshVitals derives.
+                // Uses the pack capacity as the settings key, mapping a max capacity value back to
+                // main capacity.
                 int capacity = Program.Pack.Bcms[Program.Pack.CurrentBcmId].PackCapacity;
+                if (!Helpers.IsPackMainCapacityValid(capacity) && Helpers.IsPackMaxCapacityValid(capacity)) {
+                    capacity = Helpers.GetPackMainCapacityByMaxCapacity(capacity);
+                }
                 if (Settings.Packs.ContainsKey(capacity) 
                     && Settings.Packs[capacity].MaxCapacity - energyLeftForMaxTestResult < Settings.Packs[capacity].MaxCapacityDischarge)
                 {
