@@ -94,9 +94,9 @@ namespace SystemMonitor
                     else if (filename.Contains("eeprom"))
                         Files[firmwareKey].Eeprom = file;
 
-                    // Keys are compared as text, not as numbers, to keep the largest as
-                    // LatestVersion.
-                    if (LatestVersion == null || LatestVersion.CompareTo(firmwareKey) < 0)
+                    // The version parts of the keys, before the node suffix, are compared as
+                    // firmware versions, to keep the largest as LatestVersion.
+                    if (LatestVersion == null || ZaltaLia.Extensions.CompareFirmwareTo(LatestVersion.Split(' ')[0], firmwareKey.Split(' ')[0]) < 0)
                         LatestVersion = firmwareKey;
                 }
                 catch (Exception ex) { Program.logger.Error(ex); }
