@@ -264,10 +264,10 @@ namespace SystemMonitor
         {
             foreach (uint bcmId in ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms).Keys)
             {
-                // Every pass matches the row of the current BCM, not the one named by bcmId, so
-                // all BCMs write into that same row. If no row matches, the whole tick ends early.
+                // Every pass matches the row named by bcmId, so each BCM writes into its own
+                // row. If no row matches, the whole tick ends early.
                 var bcmGridRowTemp = from r in this.dataGridView4.Rows.Cast<DataGridViewRow>()
-                                     where (uint) r.Tag == ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[Program.Pack.CurrentBcmId].Id
+                                     where (uint) r.Tag == bcmId
                                      select r;
 
                 var bcmGridRow = bcmGridRowTemp.FirstOrDefault();             
