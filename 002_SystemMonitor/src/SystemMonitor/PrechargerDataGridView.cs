@@ -6,10 +6,9 @@ namespace SystemMonitor
     {
         protected override void OnKeyUp(KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Tab)
+            if (e.KeyCode == Keys.Tab && this.CurrentRow != null)
             {
                 // Tab wraps from the last row back to row 0 and always lands on column 1.
-                // CurrentRow must not be null.
                 int row = (this.CurrentRow.Index + 1) % this.Rows.Count;
                 int column = 1;
                 this.CurrentCell = this[column, row];
