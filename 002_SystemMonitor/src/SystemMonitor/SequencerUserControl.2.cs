@@ -267,10 +267,9 @@ namespace SystemMonitor
                                 _ApplicationLogger.Trace($"{_SequencerState} (SN={_PackSerialNo}): CanBusStatus={Program.Pack.CanBus.CanBusStatus}, Errors: {String.Join(";", Program.Pack.CanBus.CanBusErrors.Select(x => $"{x.Key}={x.Value}").ToArray())}");
                                 _ApplicationLogger.Trace($"{_SequencerState} (SN={_PackSerialNo}): Reset the CAN Bus.");
                                 Program.Pack.Disconnect();
-                                // The reconnect uses a fixed 125K baud rather than
-                                // Globals.Baudrate used in OpenCan, so the two paths only agree
-                                // when the global is also 125K.
-                                Program.Pack.Connect(Settings.PeakCanReadMessagesInterval, TPCANBaudrate.PCAN_BAUD_125K);
+                                // The reconnect uses Globals.Baudrate, the same baud rate as
+                                // OpenCan.
+                                Program.Pack.Connect(Settings.PeakCanReadMessagesInterval, Globals.Baudrate);
                                 _ApplicationLogger.Trace($"{_SequencerState} (SN={_PackSerialNo}): Maintain the PCAN channel.");
                                 GetPeakCanChannel(_PeakCanPin).Checked = true;
                             },
