@@ -714,6 +714,7 @@ namespace SystemMonitor
                                 else
                                 {
                                     _CyclerState = CyclerState.PauseForBalance;
+                                    _CycleStatePause = (int)nudBalancePause.Value;
                                 }
 
                                 _CycleContactorState = 0;
@@ -882,6 +883,7 @@ namespace SystemMonitor
                             if (_CyclesLeft > 0)
                             {
                                 _CyclerState = CyclerState.DischargeTillImpedance3;
+                                _CycleContactorState = 0;
                                 _CyclesLeft--;
                             }
                             else
