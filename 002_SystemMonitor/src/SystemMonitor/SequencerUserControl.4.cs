@@ -17,10 +17,14 @@ namespace SystemMonitor
             // A single pack has no next one, and no packs left to run ends the sequence.
             if (_PacksCount <= 1 || PacksLeftCount() == 0) return -1;
 
-            int i = (_PackIndex + 1) % _PacksCount;
-            // Only the immediate successor is checked; if it is not included the result is -1
-            // rather than a search further along.
-            return IsPackInclued(i) ? i : -1;
+            // The following packs are checked in turn, wrapping round; the first included one is
+            // returned, or -1 when none is included.
+            for (int k = 1; k < _PacksCount; k++)
+            {
+                int i = (_PackIndex + k) % _PacksCount;
+                if (IsPackInclued(i)) return i;
+            }
+            return -1;
         }
 
         private CheckBox GetNextPackInternalCharger()
