@@ -266,6 +266,10 @@ namespace Tests
             Assert.Equal("Stopped", _App.Ui(() => Packs.Rows[0].Cells["PackStatus"].Value));
             Assert.True(_App.Ui(() => !Contactors.outputs[0] && !PeakCan.outputs[0]));
             Assert.True(_App.WaitFor(() => SmtpErrors() == errors + 1));
+
+            // With no pack left, Start gives the buttons, the internal-charger box and the task back.
+            _App.Call(_Sequencer, "btnStartCycler_Click", null, EventArgs.Empty);
+            Assert.True(_App.Ui(() => !Globals.TaskRunning && Get<CheckBox>("chbNoInternal").AutoCheck && Get<Button>("btnStartCycler").Enabled));
         }
 
         [Fact]

@@ -159,7 +159,9 @@ namespace SystemMonitor
             {
                 btnRegisterPacks.Enabled = true;
                 btnStartCycler.Enabled = true;
+                chbNoInternal.AutoCheck = true;
                 btnStopCycler.Enabled = false;
+                Globals.TaskRunning = false;
                 return;
             }
         }
