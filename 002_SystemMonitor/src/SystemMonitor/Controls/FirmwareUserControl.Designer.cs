@@ -24,7 +24,7 @@ namespace SystemMonitor.Controls
 
         #region Component Designer generated code
 
-#if DUPLICATE_OF_FIRMWAREUSERCONTROL_7
+#if DUPLICATE_OF_FIRMWAREUSERCONTROL_INITIALIZECOMPONENT
         /// <summary> 
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.

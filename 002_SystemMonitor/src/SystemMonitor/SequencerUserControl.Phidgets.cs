@@ -12,7 +12,7 @@ namespace SystemMonitor
 {
     public partial class SequencerUserControl : UserControl
     {
-#if DUPLICATE_OF_SEQUENCERUSERCONTROL_7
+#if DUPLICATE_OF_SEQUENCERUSERCONTROL_ENUMS
         private enum SequencerState
         {
             Ready,
