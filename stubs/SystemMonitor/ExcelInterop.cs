@@ -1,5 +1,5 @@
 // Stand-in for the two Excel interop types that the embedded Excel interfaces in
-// 002_SystemMonitor/src/Microsoft/Office/Interop/Excel name (no Excel here; nothing calls Excel).
+// SystemMonitor/src/Microsoft/Office/Interop/Excel name (no Excel here; nothing calls Excel).
 using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Excel
