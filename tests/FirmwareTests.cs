@@ -17,7 +17,7 @@ using Xunit.Sdk;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 47-51 on the Firmware tab: update over ISP, settings to and from JSON, bootloader
+    /// The Firmware tab: update over ISP, settings to and from JSON, bootloader
     /// version, 0x1FF recovery. The bootloader is tests/data/FirmwareTests.bus (fed once, its
     /// triggers stay); the tests that need a silent bootloader run before the update (by name).
     /// </summary>

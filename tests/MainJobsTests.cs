@@ -16,7 +16,7 @@ namespace Tests
 {
     /// <summary>
     /// Connect and read, live tables, main page, re-read, shutdown, live graph, log-file plot,
-    /// data and CAN logging (jobs 1-4, 13, 57-61).
+    /// data and CAN logging.
     /// </summary>
     [Collection("App")]
     public class MainJobsTests
@@ -44,7 +44,7 @@ namespace Tests
         private static string LogFile(string name) => Path.Combine(Path.GetFullPath(SystemMonitor.Settings.LogFolder), name + ".txt");
 
         [Fact]
-        public void Job1_StartUpReadDecodesSpecsTempCompsAndCurrentHistogram()
+        public void StartUpReadDecodesSpecsTempCompsAndCurrentHistogram()
         {
             // getBcmSpecs -> 0x7D firmware 2.0.5.1, 0xAD serial 0x00BC614E; readTempCompOffset
             // (on 0x5C2) -> 0x3A (1, -5); readCurrentHistogram -> 0x39 (bucket 1 = 5 A, 32).
@@ -59,7 +59,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job1_RunConnectsAndReadsAfterAStartWithNoAdapter()
+        public void RunConnectsAndReadsAfterAStartWithNoAdapter()
         {
             var run = _App.Get<Button>(_App.Form, "btnRun");
             var onClick = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -85,7 +85,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job2_ModuleTableShowsCellsSumTemperatureAndMarksTheHighestCell()
+        public void ModuleTableShowsCellsSumTemperatureAndMarksTheHighestCell()
         {
             var modules = _App.Get<DataGridView>(_App.Form, "dataGridView3");
             DataGridViewRow Row401() => modules.Rows.Cast<DataGridViewRow>().First(r => (uint)r.Tag == 0x401);
@@ -108,7 +108,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_MainPageShowsOptoParamsLifetimeAhAndLatestHistogramEntries()
+        public void MainPageShowsOptoParamsLifetimeAhAndLatestHistogramEntries()
         {
             var currentHistogram = _App.Get<RichTextBox>(_App.Form, "richTextBox2");
             var tempComps = _App.Get<RichTextBox>(_App.Form, "richTextBox3");
@@ -136,7 +136,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job4_ReadValuesSendsTheReadSequenceAndRefillsTheHistograms()
+        public void ReadValuesSendsTheReadSequenceAndRefillsTheHistograms()
         {
             var admin = _App.Get<AdminUserControl>(_App.Form, "ucAdmin");
             Assert.True(_App.WaitFor(() => Bcm.TemperatureCompensations.Count > 0));
@@ -152,7 +152,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job13_ClosingAsksWhileTheGraphRunsThenDisconnects()
+        public void ClosingAsksWhileTheGraphRunsThenDisconnects()
         {
             var args = new FormClosingEventArgs(CloseReason.UserClosing, false);
             var answer = _App.DialogAnswer;
@@ -193,7 +193,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job13_ClosingWithNothingRunningDisconnectsWithoutAsking()
+        public void ClosingWithNothingRunningDisconnectsWithoutAsking()
         {
             var args = new FormClosingEventArgs(CloseReason.UserClosing, false);
             int dialogs = _App.Dialogs.Count;
@@ -215,7 +215,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job57_StartGraphAsksForSpecsAndPlotsLiveSamples()
+        public void StartGraphAsksForSpecsAndPlotsLiveSamples()
         {
             var graph = _App.Get<DataGraphUserControl>(_App.Form, "ucDataGraph");
             var zgc = _App.Get<ZedGraphControl>(graph, "_Zgc");
@@ -241,7 +241,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job57_StartGraphIsRefusedWhileTheSequencerRuns()
+        public void StartGraphIsRefusedWhileTheSequencerRuns()
         {
             var graph = _App.Get<DataGraphUserControl>(_App.Form, "ucDataGraph");
             int dialogs = _App.Dialogs.Count;
@@ -262,7 +262,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job59_AxisAndCurveOptionsShowAndHideAndSaveGraphOpensTheSaveDialog()
+        public void AxisAndCurveOptionsShowAndHideAndSaveGraphOpensTheSaveDialog()
         {
             var graph = _App.Get<DataGraphUserControl>(_App.Form, "ucDataGraph");
             var zgc = _App.Get<ZedGraphControl>(graph, "_Zgc");
@@ -328,7 +328,7 @@ namespace Tests
             }
         }
 
-        /// <summary>Job 60: "Log Data" with a 1 s interval until the file has two records.</summary>
+        /// <summary>"Log Data" with a 1 s interval until the file has two records.</summary>
         private string WriteDataLog(string name)
         {
             var logData = _App.Get<LogDataUserControl>(_App.Form, "ucLogData");
@@ -356,7 +356,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job60_DataLogWritesTabSeparatedColumnsInThePlotReadersOrder()
+        public void DataLogWritesTabSeparatedColumnsInThePlotReadersOrder()
         {
             string path = WriteDataLog("mainjobstests_data_" + Guid.NewGuid().ToString("N"));
             try
@@ -383,7 +383,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job58_LoadLogFilePlotsTheFileTheDataLogWrote()
+        public void LoadLogFilePlotsTheFileTheDataLogWrote()
         {
             string name = "mainjobstests_plot_" + Guid.NewGuid().ToString("N");
             string path = WriteDataLog(name);
@@ -407,7 +407,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job61_CanLogWritesOneLinePerReceivedFrame()
+        public void CanLogWritesOneLinePerReceivedFrame()
         {
             var logData = _App.Get<LogDataUserControl>(_App.Form, "ucLogData");
             var check = _App.Get<CheckBox>(logData, "chbCanLog");

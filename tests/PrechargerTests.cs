@@ -11,7 +11,7 @@ using State = SystemMonitor.PrechargerUserControl.PrechargerState;
 namespace Tests
 {
     /// <summary>
-    /// Job 67 through the Precharger tab of MainForm. The precharge timer's handler is driven
+    /// The Precharger tab of MainForm. The precharge timer's handler is driven
     /// directly so the shipped pause times (60 ticks) pass at once.
     /// </summary>
     [Collection("App")]

@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 62-66 through the Sequencer tab of MainForm, with the Phidget stand-in's two boards
+    /// The Sequencer tab of MainForm, with the Phidget stand-in's two boards
     /// (PHIDGET_BOARDS) and an SMTP sink on the port of app.config. The sequencer's and the
     /// cycler's timers are stopped as they start and their handlers driven directly, so the
     /// shipped pauses (in ticks) do not hold the tests up.

@@ -6,7 +6,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 34-46: CCS, temperature settings and calibration, quantum balancing, shunt tests and
+    /// CCS, temperature settings and calibration, quantum balancing, shunt tests and
     /// histograms, through the user controls as MainForm hosts them.
     /// </summary>
     [Collection("App")]
@@ -97,7 +97,6 @@ namespace Tests
             return new Restore(() => _App.DialogAnswer = DialogResult.OK);
         }
 
-        // Job 34
         [Fact]
         public void CcsTabReadsTheSensorAndSendsItsSettings()
         {
@@ -137,7 +136,6 @@ namespace Tests
             }
         }
 
-        // Job 35
         [Fact]
         public void TempCompTablesAreReadSetAndFilled()
         {
@@ -192,7 +190,6 @@ namespace Tests
             }
         }
 
-        // Jobs 36 and 37
         [Fact]
         public void HeaterAndCoolerSettingsAreSentAndTheStatusLabelsShowTheReplies()
         {
@@ -232,7 +229,6 @@ namespace Tests
             }
         }
 
-        // Job 38
         [Fact]
         public void ChargeAndDischargeLimitsAreSentAndReadBack()
         {
@@ -358,7 +354,6 @@ namespace Tests
             }
         }
 
-        // Job 39
         [Fact]
         public void TemperatureControlFlagSendsAllFiveStatesAndShowsThePacksReply()
         {
@@ -378,7 +373,6 @@ namespace Tests
             }
         }
 
-        // Job 40
         [Fact]
         public void ThermistorEnablesAndAssignmentsAreSentAndShown()
         {
@@ -424,7 +418,6 @@ namespace Tests
             }
         }
 
-        // Job 41
         [Fact]
         public void ThermalCalibrationWritesTheCalibrationEntryToAllIndexes()
         {
@@ -452,7 +445,6 @@ namespace Tests
             }
         }
 
-        // Job 42
         [Fact]
         public void QuantumSettingsAreSentAndTheRepliesShown()
         {
@@ -490,7 +482,6 @@ namespace Tests
             }
         }
 
-        // Job 43
         [Fact]
         public void ShuntCurrentTestBleedsEveryCellAndTheShuntPanelShowsTheFlag()
         {
@@ -519,7 +510,6 @@ namespace Tests
             }
         }
 
-        // Job 44
         [Fact]
         public void ShuntPowerTestBleedsEachCellUntilTheBoardWarmsBy2()
         {
@@ -558,7 +548,6 @@ namespace Tests
         private static bool SpinWait(Func<bool> condition, int milliseconds) =>
             System.Threading.SpinWait.SpinUntil(() => { System.Threading.Thread.Sleep(50); return condition(); }, milliseconds);
 
-        // Job 45
         [Fact]
         public void HistogramsAreReadAndCharted()
         {
@@ -604,7 +593,6 @@ namespace Tests
             Assert.True(_App.WaitFor(() => Points(currentTemperature, "zgcCurrentHistogram") == "0:16 5:32 0:16 5:32 0:16 5:32"));
         }
 
-        // Job 46
         [Fact]
         public void HistogramImagesAreSavedInTheLogFolder()
         {
