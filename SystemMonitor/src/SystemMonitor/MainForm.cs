@@ -78,7 +78,7 @@ namespace SystemMonitor
             // Init Firmware tab
             this.ucFirmware.Init();
 
-            ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[450].CommandCompleted += this.ucLogData.OnBcmCommandCompleted;
+            Program.Pack.Bcms[450].CommandCompleted += this.ucLogData.OnBcmCommandCompleted;
 
             // The Admin and Temperature tabs get their windows now, so that the replies to the
             // start-up read reach them before they are first shown.
@@ -196,7 +196,7 @@ namespace SystemMonitor
         private void OnBcmCommandCompleted(byte responseCode)
         {
             var bcmId = Program.Pack.CurrentBcmId;
-            var bcm = ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId];
+            var bcm = Program.Pack.Bcms[bcmId];
 
             var firmwareIsNew = ZaltaLia.Extensions.CompareFirmwareTo(bcm.FirmwareVersion.ToFirmwareString(), "2.0.7.1") > 0;
 
@@ -262,7 +262,7 @@ namespace SystemMonitor
 
         private void OnBcmUiTimerTick(object sender, EventArgs e)
         {
-            foreach (uint bcmId in ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms).Keys)
+            foreach (uint bcmId in Program.Pack.Bcms.Keys)
             {
                 // Every pass matches the row named by bcmId, so each BCM writes into its own
                 // row. If no row matches, the whole tick ends early.
@@ -279,18 +279,18 @@ namespace SystemMonitor
 
                 this.BeginInvoke(new Action(() =>
                 {
-                    bcmGridRow.Cells[2].Value = ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId].Current.ToString("F1");
-                    bcmGridRow.Cells[4].Value = ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId].RegisteredBatteries;
-                    bcmGridRow.Cells[7].Value = ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId].StateOfCharge;
-                    bcmGridRow.Cells[8].Value = ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId].AmpHours.ToString("F1");
-                    bcmGridRow.Cells[9].Value = ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId].ChargerContactorState.ToString();
-                    bcmGridRow.Cells[10].Value = ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId].ControllerRelayState.ToString();
-                    bcmGridRow.Cells[11].Value = Helpers.Temperature(((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId].BoardTemperature);
-                    bcmGridRow.Cells[12].Value = ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId].ChargeInVolts.ToString("F2");
-                    bcmGridRow.Cells[1].Value = ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId].PackVoltage.ToString("F2");
+                    bcmGridRow.Cells[2].Value = Program.Pack.Bcms[bcmId].Current.ToString("F1");
+                    bcmGridRow.Cells[4].Value = Program.Pack.Bcms[bcmId].RegisteredBatteries;
+                    bcmGridRow.Cells[7].Value = Program.Pack.Bcms[bcmId].StateOfCharge;
+                    bcmGridRow.Cells[8].Value = Program.Pack.Bcms[bcmId].AmpHours.ToString("F1");
+                    bcmGridRow.Cells[9].Value = Program.Pack.Bcms[bcmId].ChargerContactorState.ToString();
+                    bcmGridRow.Cells[10].Value = Program.Pack.Bcms[bcmId].ControllerRelayState.ToString();
+                    bcmGridRow.Cells[11].Value = Helpers.Temperature(Program.Pack.Bcms[bcmId].BoardTemperature);
+                    bcmGridRow.Cells[12].Value = Program.Pack.Bcms[bcmId].ChargeInVolts.ToString("F2");
+                    bcmGridRow.Cells[1].Value = Program.Pack.Bcms[bcmId].PackVoltage.ToString("F2");
                     // Power in kW is voltage times current divided by 1000. For example, 51.2 V at
                     // 20 A shows 1.0.
-                    bcmGridRow.Cells[3].Value = (((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId].PackVoltage * ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId].Current / 1000).ToString("F1");
+                    bcmGridRow.Cells[3].Value = (Program.Pack.Bcms[bcmId].PackVoltage * Program.Pack.Bcms[bcmId].Current / 1000).ToString("F1");
 
                     // Calculate min & max cell voltages
                     bcmGridRow.Cells[5].Value = Helpers.GetCellVoltages(Program.Pack.Bmses).DefaultIfEmpty(0).Max().ToString("F2");
@@ -318,7 +318,7 @@ namespace SystemMonitor
 
         private void OnBmsUiTimerTick(object sender, EventArgs e)
         {
-            foreach (uint bmsId in ((SortedDictionary<uint, Bms>)Program.Pack.Bmses).Keys)
+            foreach (uint bmsId in Program.Pack.Bmses.Keys)
             {
                 var bmsGridRowTemp = from r in this.dataGridView3.Rows.Cast<DataGridViewRow>()
                                      where (uint) r.Tag == bmsId
@@ -336,34 +336,34 @@ namespace SystemMonitor
                     // Key 450 must exist in Bcms, otherwise the lookup below throws. MainForm_Load
                     // adds it before the timers start.
                     uint bcmId = 450;
-                    foreach (var i in ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms).Keys)
+                    foreach (var i in Program.Pack.Bcms.Keys)
                     {
-                        if (((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[i].BmsIds.Contains(bmsId))
+                        if (Program.Pack.Bcms[i].BmsIds.Contains(bmsId))
                             bcmId = i;
                     }
 
                     // When raw cell voltage is enabled, cell columns show five decimals instead of
                     // two. A module that no BCM lists in BmsIds falls back to BCM 450.
-                    string format = ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[bcmId].RawCellVoltageEnabled == State.Enabled ? "F5" : "F2";
-                    bmsGridRow.Cells[1].Value = ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].Cells.Sum().ToString("F2");
-                    bmsGridRow.Cells[2].Value = ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].Cells[0].ToString(format);
-                    bmsGridRow.Cells[3].Value = ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].Cells[1].ToString(format);
-                    bmsGridRow.Cells[4].Value = ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].Cells[2].ToString(format);
-                    bmsGridRow.Cells[5].Value = ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].Cells[3].ToString(format);
+                    string format = Program.Pack.Bcms[bcmId].RawCellVoltageEnabled == State.Enabled ? "F5" : "F2";
+                    bmsGridRow.Cells[1].Value = Program.Pack.Bmses[bmsId].Cells.Sum().ToString("F2");
+                    bmsGridRow.Cells[2].Value = Program.Pack.Bmses[bmsId].Cells[0].ToString(format);
+                    bmsGridRow.Cells[3].Value = Program.Pack.Bmses[bmsId].Cells[1].ToString(format);
+                    bmsGridRow.Cells[4].Value = Program.Pack.Bmses[bmsId].Cells[2].ToString(format);
+                    bmsGridRow.Cells[5].Value = Program.Pack.Bmses[bmsId].Cells[3].ToString(format);
 
                     Helpers.PaintGridCellVoltages(this.dataGridView3, 2);
 
-                    var firmwareIsNew = ZaltaLia.Extensions.CompareFirmwareTo(((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[Program.Pack.CurrentBcmId].FirmwareVersion.ToFirmwareString(), "2.0.3.7") > 0;
+                    var firmwareIsNew = ZaltaLia.Extensions.CompareFirmwareTo(Program.Pack.Bcms[Program.Pack.CurrentBcmId].FirmwareVersion.ToFirmwareString(), "2.0.3.7") > 0;
 
-                    bmsGridRow.Cells[6].Value = Helpers.Temperature(firmwareIsNew ? ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].CellTemperature1 : ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].CellTemperature12);
-                    bmsGridRow.Cells[7].Value = Helpers.Temperature(firmwareIsNew ? ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].CellTemperature2 : ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].CellTemperature12);
-                    bmsGridRow.Cells[8].Value = Helpers.Temperature(firmwareIsNew ? ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].CellTemperature3 : ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].CellTemperature34);
-                    bmsGridRow.Cells[9].Value = Helpers.Temperature(firmwareIsNew ? ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].CellTemperature4 : ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].CellTemperature34);
+                    bmsGridRow.Cells[6].Value = Helpers.Temperature(firmwareIsNew ? Program.Pack.Bmses[bmsId].CellTemperature1 : Program.Pack.Bmses[bmsId].CellTemperature12);
+                    bmsGridRow.Cells[7].Value = Helpers.Temperature(firmwareIsNew ? Program.Pack.Bmses[bmsId].CellTemperature2 : Program.Pack.Bmses[bmsId].CellTemperature12);
+                    bmsGridRow.Cells[8].Value = Helpers.Temperature(firmwareIsNew ? Program.Pack.Bmses[bmsId].CellTemperature3 : Program.Pack.Bmses[bmsId].CellTemperature34);
+                    bmsGridRow.Cells[9].Value = Helpers.Temperature(firmwareIsNew ? Program.Pack.Bmses[bmsId].CellTemperature4 : Program.Pack.Bmses[bmsId].CellTemperature34);
 
-                    bmsGridRow.Cells[10].Value = Helpers.Temperature(((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].BoardTemperature);
-                    bmsGridRow.Cells[11].Value = ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].ShuntFlags.ToBinaryString();
-                    bmsGridRow.Cells[12].Value = ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].TimeSpan.ToString("F1");
-                    bmsGridRow.Cells[13].Value = ((SortedDictionary<uint, Bms>)Program.Pack.Bmses)[bmsId].MessagesCount;
+                    bmsGridRow.Cells[10].Value = Helpers.Temperature(Program.Pack.Bmses[bmsId].BoardTemperature);
+                    bmsGridRow.Cells[11].Value = Program.Pack.Bmses[bmsId].ShuntFlags.ToBinaryString();
+                    bmsGridRow.Cells[12].Value = Program.Pack.Bmses[bmsId].TimeSpan.ToString("F1");
+                    bmsGridRow.Cells[13].Value = Program.Pack.Bmses[bmsId].MessagesCount;
                 }));
             }
         }
@@ -373,7 +373,7 @@ namespace SystemMonitor
             // The wait lets in-flight module replies finish before clearing. Rows cleared here are
             // added again only through a new ItemAdded.
             await Program.Sleep(Settings.PeakCanCommandTimeout);
-            ((SortedDictionary<uint, Bms>)Program.Pack.Bmses).Clear();
+            Program.Pack.Bmses.Clear();
             this.dataGridView3.Rows.Clear();
         }
 

@@ -78,12 +78,12 @@ namespace SystemMonitor
             {
                 // Live readings come from the BMS entries keyed 1024 and 1025, logged as ID400 and
                 // ID401.
-                Bms bms = Program.Pack.Bmses[1024u] as Bms;
+                Bms bms = Program.Pack.Bmses[1024u];
                 theEvent.Properties["ID400Cell1"] = bms.Cells[0].ToString("0.00");
                 theEvent.Properties["ID400Cell2"] = bms.Cells[1].ToString("0.00");
                 theEvent.Properties["ID400Cell3"] = bms.Cells[2].ToString("0.00");
                 theEvent.Properties["ID400Cell4"] = bms.Cells[3].ToString("0.00");
-                bms = Program.Pack.Bmses[1025u] as Bms;
+                bms = Program.Pack.Bmses[1025u];
                 theEvent.Properties["ID401Cell1"] = bms.Cells[0].ToString("0.00");
                 theEvent.Properties["ID401Cell2"] = bms.Cells[1].ToString("0.00");
                 theEvent.Properties["ID401Cell3"] = bms.Cells[2].ToString("0.00");
@@ -97,13 +97,13 @@ namespace SystemMonitor
 
             theEvent.Properties["BCMTemp"] = Program.Pack.Bcms[Program.Pack.CurrentBcmId].BoardTemperature;
 
-            theEvent.Properties["ID400CellTemp1"] = (Program.Pack.Bmses[1024u] as Bms).CellTemperature12;
-            theEvent.Properties["ID400CellTemp2"] = (Program.Pack.Bmses[1024u] as Bms).CellTemperature34;
-            theEvent.Properties["ID400BoardTemp"] = (Program.Pack.Bmses[1024u] as Bms).BoardTemperature;
+            theEvent.Properties["ID400CellTemp1"] = Program.Pack.Bmses[1024u].CellTemperature12;
+            theEvent.Properties["ID400CellTemp2"] = Program.Pack.Bmses[1024u].CellTemperature34;
+            theEvent.Properties["ID400BoardTemp"] = Program.Pack.Bmses[1024u].BoardTemperature;
 
-            theEvent.Properties["ID401CellTemp1"] = (Program.Pack.Bmses[1025u] as Bms).CellTemperature12;
-            theEvent.Properties["ID401CellTemp2"] = (Program.Pack.Bmses[1025u] as Bms).CellTemperature34;
-            theEvent.Properties["ID401BoardTemp"] = (Program.Pack.Bmses[1025u] as Bms).BoardTemperature;
+            theEvent.Properties["ID401CellTemp1"] = Program.Pack.Bmses[1025u].CellTemperature12;
+            theEvent.Properties["ID401CellTemp2"] = Program.Pack.Bmses[1025u].CellTemperature34;
+            theEvent.Properties["ID401BoardTemp"] = Program.Pack.Bmses[1025u].BoardTemperature;
 
             theEvent.Properties["Contactor1"] = Program.Pack.Bcms[Program.Pack.CurrentBcmId].ChargerContactorState;
             theEvent.Properties["Contactor2"] = Program.Pack.Bcms[Program.Pack.CurrentBcmId].ControllerRelayState;

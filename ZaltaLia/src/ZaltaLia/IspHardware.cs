@@ -591,7 +591,7 @@ namespace ZaltaLia
                         // first address.
                         for (int j = 0; j < address - oldAddress; j++)
                         {
-                            bytes.Add((byte)0);
+                            bytes.Add(0);
                         }
                         for (int j = 0; j < dlc; j++)
                         {

@@ -2899,18 +2899,18 @@ namespace ZaltaLia
         {
             // Bootloader requests go to the fixed id 0x501 with no TX-id mapping. The version
             // reply arrives on id 1153.
-            FluxCANMessage message = CanBus.CreateMessage((uint)0x501, new byte[] { 0xFF, 0x01, 0, 0, 0, 0, 0, 0xFB });
+            FluxCANMessage message = CanBus.CreateMessage(0x501, new byte[] { 0xFF, 0x01, 0, 0, 0, 0, 0, 0xFB });
             CanBus.WriteMessage(ref message);
         }
 
         public void GetOutOfBootloader()
         {
-            FluxCANMessage message = CanBus.CreateMessage((uint)0x501, new byte[] { 0xFF, 0x02, 0, 0, 0, 0, 0, 0xFB });
+            FluxCANMessage message = CanBus.CreateMessage(0x501, new byte[] { 0xFF, 0x02, 0, 0, 0, 0, 0, 0xFB });
             CanBus.WriteMessage(ref message);
         }
         public void SetExternalCANFlashing()
         {
-            FluxCANMessage message = CanBus.CreateMessage((uint)0x1C2, new byte[] { 0xFF, 0x01, 0, 0, 0, 0, 0, 0xFB });
+            FluxCANMessage message = CanBus.CreateMessage(0x1C2, new byte[] { 0xFF, 0x01, 0, 0, 0, 0, 0, 0xFB });
             CanBus.WriteMessage(ref message);
         }
 

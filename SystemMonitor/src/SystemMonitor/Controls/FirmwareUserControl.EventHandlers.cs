@@ -67,11 +67,11 @@ namespace SystemMonitor.Controls
             switch (selection[1])
             {
                 case "1C2":
-                    Node = (Bcm) Program.Pack.Bcms[Program.Pack.CurrentBcmId];
+                    Node = Program.Pack.Bcms[Program.Pack.CurrentBcmId];
                     Program.Pack.ReadData();
                     break;
                 case "1C4":
-                    Node = (Ccs)Program.Pack.Ccses[Program.Pack.CurrentCcsId];
+                    Node = Program.Pack.Ccses[Program.Pack.CurrentCcsId];
                     readCcsSettings(); // Read settings from this CCS' memory
                     break;
             }
@@ -139,7 +139,7 @@ namespace SystemMonitor.Controls
                 // The selected version, and the firmware that Vref is checked against, are taken
                 // from the live BCM, not from the file, so the file's version is only shown for the
                 // user to confirm.
-                _Old_FW_Ver = Firmware.SelectedVersion = ((Bcm)Program.Pack.Bcms[Program.Pack.CurrentBcmId]).FirmwareVersion.ToFirmwareString();
+                _Old_FW_Ver = Firmware.SelectedVersion = Program.Pack.Bcms[Program.Pack.CurrentBcmId].FirmwareVersion.ToFirmwareString();
                 FirmwareSettings data;
 
                 using (var file = File.OpenText(_FirmwareSettingsFilePath))
@@ -205,7 +205,7 @@ namespace SystemMonitor.Controls
             {
                 // File name holds the BCM firmware version and serial number, so saving again for
                 // the same pack overwrites the earlier file.
-                var path = Path.Combine(Settings.LogFolder, $"LiftPackFirmwareSettings_{((Bcm)Program.Pack.Bcms[Program.Pack.CurrentBcmId]).FirmwareVersion.ToFirmwareString()}_{((Bcm)Program.Pack.Bcms[Program.Pack.CurrentBcmId]).SerialNo}.json");
+                var path = Path.Combine(Settings.LogFolder, $"LiftPackFirmwareSettings_{Program.Pack.Bcms[Program.Pack.CurrentBcmId].FirmwareVersion.ToFirmwareString()}_{Program.Pack.Bcms[Program.Pack.CurrentBcmId].SerialNo}.json");
                 var task = SaveSettings(path);
                 var length = TimeSpan.FromMilliseconds(500);
                 var i = 0;

@@ -24,7 +24,7 @@ namespace SystemMonitor.Controls
             // offset is not a known external ID, 127 is used.
             if (Program.Pack.ExternalCANIDs.ContainsKey(Program.Pack.CurrentBcmId - 0x380))
             {
-                ExternalCANNodeID = (uint)((int)Program.Pack.CurrentBcmId - (int)0x380);
+                ExternalCANNodeID = (uint)((int)Program.Pack.CurrentBcmId - 0x380);
             }
             else
             {
@@ -69,7 +69,7 @@ namespace SystemMonitor.Controls
                 // Record the old firmware version
                 try
                 {
-                    _Old_FW_Ver = ((uint)((dynamic)Node).FirmwareVersion).ToFirmwareString();
+                    _Old_FW_Ver = ((uint)Node.FirmwareVersion).ToFirmwareString();
                 }
                 catch (System.NullReferenceException)
                 {
@@ -91,10 +91,10 @@ namespace SystemMonitor.Controls
                 MessageTracker messageTracker = Program.Pack.CanBus.MessageTracker;
                 // Every later readiness check and the settings file name depend on this flag, so a
                 // silent node skips straight to the ID check and the update.
-                bool isMessageFlowing = messageTracker.MessageFlowing((uint)((dynamic)Node).Id, TimeSpan.FromSeconds(5));
+                bool isMessageFlowing = messageTracker.MessageFlowing((uint)Node.Id, TimeSpan.FromSeconds(5));
                 if (isMessageFlowing)
                 {
-                    if (((dynamic)Node).SerialNo == null)
+                    if (Node.SerialNo == null)
                     {
                         MessageBox.Show(
                             "The Pack is not ready yet. Please wait for a few seconds and try again and if the problem persists restart the application and try again.",
@@ -102,7 +102,7 @@ namespace SystemMonitor.Controls
                         return;
                     }
 
-                    if (((dynamic)Node).FirmwareVersion == 0)
+                    if (Node.FirmwareVersion == 0)
                     {
                         MessageBox.Show(
                             "The Pack is not ready yet. Please wait for a few seconds and try again and if the problem persists restart the application and try again.",
@@ -113,11 +113,11 @@ namespace SystemMonitor.Controls
                     // The version is taken as the text before the first space of the dropdown
                     // entry and compared with the pack's current version string.
                     var temp = cbxFirmwares.SelectedItem.ToString().Split(' ')[0];
-                    if (((uint)((dynamic)Node).FirmwareVersion).ToFirmwareString() == temp)
+                    if (((uint)Node.FirmwareVersion).ToFirmwareString() == temp)
                     {
                         var q = "The current Firmware Version is {0}. Are you sure you want to update the Pack with the same Firmware?";
                         result =
-                            MessageBox.Show(string.Format(q, ((uint)((dynamic)Node).FirmwareVersion).ToFirmwareString()),
+                            MessageBox.Show(string.Format(q, ((uint)Node.FirmwareVersion).ToFirmwareString()),
                             Settings.AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                         if (result == DialogResult.No)
                         {
@@ -137,9 +137,9 @@ namespace SystemMonitor.Controls
 
 
                     _FirmwareSettingsFilePath = Path.Combine(Settings.LogFolder,
-                        string.Format("LiftPackFirmwareSettings_{0}_{1}.json", ((uint)((dynamic)Node).FirmwareVersion).ToFirmwareString(), ((dynamic)Node).SerialNo));
+                        string.Format("LiftPackFirmwareSettings_{0}_{1}.json", ((uint)Node.FirmwareVersion).ToFirmwareString(), Node.SerialNo));
                 }
-                Console.WriteLine("Hex: {0:X}", ((dynamic)Node).Id);
+                Console.WriteLine("Hex: {0:X}", Node.Id);
 
 
                 // The ID check is only made on the internal bus; a false result cancels the

@@ -89,7 +89,7 @@ namespace SystemMonitor.Controls
 
                         if (((uint)Node.Id) != Program.Pack.CurrentCcsId)
                         {
-                            lblCurrentFirmware.Text = "Current Firmware: " + ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[Program.Pack.CurrentBcmId].FirmwareVersion.ToFirmwareString();
+                            lblCurrentFirmware.Text = "Current Firmware: " + Program.Pack.Bcms[Program.Pack.CurrentBcmId].FirmwareVersion.ToFirmwareString();
                         }
                         break;
                 }
@@ -110,7 +110,7 @@ namespace SystemMonitor.Controls
 
                         if (((uint)Node.Id) == Program.Pack.CurrentCcsId)
                         {
-                            lblCurrentFirmware.Text = "Current Firmware: " + ((SortedDictionary<uint, Ccs>)Program.Pack.Ccses)[Program.Pack.CurrentCcsId].FirmwareVersion.ToFirmwareString();
+                            lblCurrentFirmware.Text = "Current Firmware: " + Program.Pack.Ccses[Program.Pack.CurrentCcsId].FirmwareVersion.ToFirmwareString();
                         }
                         break;
                 }
@@ -131,7 +131,7 @@ namespace SystemMonitor.Controls
 
             // Node stays null until Init runs, so the completion handlers throw if a response
             // arrives sooner.
-            Node = ((SortedDictionary<uint, Bcm>)Program.Pack.Bcms)[Program.Pack.CurrentBcmId];
+            Node = Program.Pack.Bcms[Program.Pack.CurrentBcmId];
         }
 
         /// <summary>

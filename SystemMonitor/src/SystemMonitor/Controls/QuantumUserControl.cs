@@ -245,7 +245,7 @@ namespace SystemMonitor.Controls
         {
             btnCurrentTest.Enabled = false;
             // The "M36 Board" box sends a module count of 3 before the test starts.
-            if (chkbM36Board.Checked) { Program.Pack.WriteToCan("setBmsCount", (ulong)3); };
+            if (chkbM36Board.Checked) { Program.Pack.WriteToCan("setBmsCount", 3); };
 
             int DutyCycleValue = Program.Pack.Bcms[Program.Pack.CurrentBcmId].FirmwareVersion.ToFirmwareString().CompareFirmwareTo("2.0.4.6") > 0 ? 100 : 77;
             // CurrentBmsId chooses which module the next WriteToCan addresses, so it must be set
@@ -297,7 +297,7 @@ namespace SystemMonitor.Controls
         private async void btnPowerTest_Click(object sender, EventArgs e)
         {
             btnPowerTest.Enabled = false;
-            if (chkbM36Board.Checked) { Program.Pack.WriteToCan("setBmsCount", (ulong)3);  };
+            if (chkbM36Board.Checked) { Program.Pack.WriteToCan("setBmsCount", 3);  };
 
 
             Program.Pack.CurrentBmsId = 0x400;
