@@ -284,9 +284,8 @@ namespace SystemMonitor {
         public bool ValidateInternalCharger() {
             // Not cached in Results. This check is evaluated fresh on every call.
             RefreshVitals();
-            bool returningResult = _Current >= Settings.CyclerTestInternalChargerOnlyCurrentMin 
+            return _Current >= Settings.CyclerTestInternalChargerOnlyCurrentMin 
                 && _Current <= Settings.CyclerTestInternalChargerOnlyCurrentMax;
-            return returningResult;
         }
 
         /// <summary>

@@ -114,8 +114,7 @@ namespace SystemMonitor
 		public static int TimerRepeat(int interval, int seconds)
 		{
 			double intervalInSeconds = (double)interval / 1000;
-			int c = (int)(seconds / intervalInSeconds);
-			return c;
+			return (int)(seconds / intervalInSeconds);
 		}
 
 		public static List<double> GetCellVoltages(ObservableSortedDictionary<uint, Bms> bmses)

@@ -34,10 +34,8 @@ namespace SystemMonitor
 
         private void MainForm_Load(object sender, EventArgs e)
         {
-            var betaTag = "";
-
             // Display version number
-            this.Text += " v" + Application.ProductVersion + betaTag;
+            this.Text += " v" + Application.ProductVersion;
 
             // Hook into the events for when we add items to our collections
             Program.Pack.Bcms.ItemAdded += this.OnBcmAdded;

@@ -35,9 +35,7 @@ namespace SystemMonitor
             // GetPackNo is 1-based, so subtracting 1 makes pack 1 map to channel 7, pack 2 to
             // channel 8, and so on.
             int PackNo = GetPackNo(i) - 1;
-            CheckBox _chx = GetContactorChannel(7 + PackNo);
-
-            return _chx;
+            return GetContactorChannel(7 + PackNo);
         }
 
         void StartLogging()

@@ -117,8 +117,7 @@ namespace ZaltaLia
             hours = (CellTimeSeconds[cell] - (days * 86400)) / 3600;
             minutes = (CellTimeSeconds[cell] - (days * 86400) - (hours * 3600))/ 60;
             seconds = CellTimeSeconds[cell] - (days * 86400) - (hours * 3600) - (minutes * 60);
-            string days_res = days + "d " + hours + "h " + minutes + "m " + seconds + "s ";
-            return days_res;
+            return days + "d " + hours + "h " + minutes + "m " + seconds + "s ";
         }
 
     }
