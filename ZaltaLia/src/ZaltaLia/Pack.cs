@@ -1327,27 +1327,27 @@ namespace ZaltaLia
                                             switch (message.Data[0] + (256 * message.Data[1]))
                                             {
                                                 case 100:
-                                                    Bmses[message.ID].BaudRate = 0;
+                                                    Bmses[message.ID].BaudRate = (int)BaudRate.B100;
                                                     break;
 
                                                 case 250:
-                                                    Bmses[message.ID].BaudRate = 1;
+                                                    Bmses[message.ID].BaudRate = (int)BaudRate.B250;
                                                     break;
 
                                                 case 500:
-                                                    Bmses[message.ID].BaudRate = 2;
+                                                    Bmses[message.ID].BaudRate = (int)BaudRate.B500;
                                                     break;
 
                                                 case 125:
-                                                    Bmses[message.ID].BaudRate = 3;
+                                                    Bmses[message.ID].BaudRate = (int)BaudRate.B125;
                                                     break;
 
                                                 case 1000:
-                                                    Bmses[message.ID].BaudRate = 4;
+                                                    Bmses[message.ID].BaudRate = (int)BaudRate.B1000;
                                                     break;
 
                                                 default:
-                                                    Bmses[message.ID].BaudRate = 0;
+                                                    Bmses[message.ID].BaudRate = (int)BaudRate.B100;
                                                     break;
                                             }
 

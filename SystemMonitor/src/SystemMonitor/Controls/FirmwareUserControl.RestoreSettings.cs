@@ -11,9 +11,9 @@ namespace SystemMonitor.Controls
         {
             // Node is replaced here, so every continuation below reads this node. The
             // continuations read the field when they run, not when they are queued, so they use
-            // whatever Node holds at that moment. An Id of 452 selects the saved Ccs settings; any
-            // other Id selects the Bcm settings.
-            Node = (uint)Node.Id == 452 ? settings.Ccs : settings.Bcm;
+            // whatever Node holds at that moment. The current CCS id (452) selects the saved Ccs
+            // settings; any other Id selects the Bcm settings.
+            Node = (uint)Node.Id == Program.Pack.CurrentCcsId ? settings.Ccs : settings.Bcm;
             // This completed task only gives the chain a starting point. Every later step is
             // attached with a plain ContinueWith, so it runs even if the step before it threw, and
             // one failed write does not stop the rest.

@@ -151,8 +151,8 @@ namespace SystemMonitor.Controls
                 
                 // Settings are saved only when the node was heard within the last 5 seconds, since
                 // only then is _FirmwareSettingsFilePath built from the live node; a path
-                // containing "11111111" is skipped.
-                if (isMessageFlowing && !_FirmwareSettingsFilePath.Contains("11111111"))
+                // containing the default serial number is skipped.
+                if (isMessageFlowing && !_FirmwareSettingsFilePath.Contains(Pack.DefaultSerialNo))
                 {
                     _SaveSettingsTask = SaveSettings(_FirmwareSettingsFilePath);
                 }

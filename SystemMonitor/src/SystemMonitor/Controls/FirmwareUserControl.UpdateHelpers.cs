@@ -224,9 +224,9 @@ namespace SystemMonitor.Controls
                 settings = (FirmwareSettings)serializer.Deserialize(reader, typeof(FirmwareSettings));
             }
 
-            // Node 0x1C4 takes the CCS settings from the file, and any other node takes the BCM
-            // settings.
-            if ((uint)Node.Id == 0x1C4)
+            // The current CCS (0x1C4) takes the CCS settings from the file, and any other node takes
+            // the BCM settings.
+            if ((uint)Node.Id == Program.Pack.CurrentCcsId)
             {
                 Node = settings.Ccs;
             }

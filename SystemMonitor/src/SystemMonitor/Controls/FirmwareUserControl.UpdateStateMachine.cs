@@ -588,9 +588,9 @@ namespace SystemMonitor.Controls
                         // second callback is what advances to the restore step.
                         Stopwatcher.Instance.Run(_FirmwareUpdateTimerState, TimeSpan.FromSeconds(10), () =>
                         {
-                            // Node 452 has its settings read by a separate routine. All other
-                            // nodes use the pack's normal data read.
-                            if((uint)Node.Id != (uint)452)
+                            // The current CCS (452) has its settings read by a separate routine.
+                            // All other nodes use the pack's normal data read.
+                            if((uint)Node.Id != Program.Pack.CurrentCcsId)
                             {
                                 Program.Pack.ReadData();
                             }

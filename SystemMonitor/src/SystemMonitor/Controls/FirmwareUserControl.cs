@@ -206,7 +206,7 @@ namespace SystemMonitor.Controls
         /// </summary>
         private void BtnReset1FF_Click(object sender, EventArgs e)
         {
-            if (Program.Pack.CanBus.MessageTracker.MessageFlowing(0x1C2, TimeSpan.FromSeconds(5)))
+            if (Program.Pack.CanBus.MessageTracker.MessageFlowing(BcmId, TimeSpan.FromSeconds(5)))
             {
                 MessageBox.Show("Bcm 1C2 is currently reporting. Please change to a different Id in order to proceed.", Settings.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
