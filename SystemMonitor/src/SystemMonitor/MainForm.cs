@@ -187,7 +187,7 @@ namespace SystemMonitor
             // Hook into event so we can act upon a command response
             ccs.TemperatureCompensations.ItemAdded += (p1, p2) => { this.ucCcs.OnTemperatureCompensationsItemAdded(p1, p2); };
             ccs.CommandCompleted += this.ucCcs.OnCcsCommandCompleted;
-            ccs.CommandCompleted += this.ucCcs.OnCcsCommandCompleted2;
+            ccs.CommandCompleted += this.ucCcs.OnCcsCommandCompletedShowFirmware;
             ccs.CommandCompleted += this.ucFirmware.OnCcsCommandCompleted;
         }
 

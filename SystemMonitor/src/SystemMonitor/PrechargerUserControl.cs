@@ -85,11 +85,10 @@ namespace SystemMonitor
       await Program.Sleep(Settings.PeakCanCommandTimeout);
       Program.Pack.Connect(Settings.PeakCanReadMessagesInterval, Globals.Baudrate);
       await Program.Sleep(Settings.PeakCanCommandTimeout);
-      var success = await Program.Sleep(Settings.PeakCanCommandTimeout);
+      var waited = await Program.Sleep(Settings.PeakCanCommandTimeout);
 
-      // The BCM data is reset only when the final wait reports success, before new specs are
-      // requested below.
-      if (success)
+      // The BCM data is reset once the final wait ends, before new specs are requested below.
+      if (waited)
       {
         Program.Pack.Bcms[Program.Pack.CurrentBcmId].Reset();
       }

@@ -51,10 +51,9 @@ namespace SystemMonitor
                 // The spec request carries the external-CAN flag converted to 0 or 1 as its
                 // argument.
                 Program.Pack.WriteToCan("getBcmSpecs", Convert.ToUInt32(Program.Pack.CanBus.isExternalCAN));
-                // Only a true result from this wait marks the channel as answered; otherwise no
-                // row is added for it.
-                bool res = await Program.Sleep(Settings.PeakCanCommandTimeout);
-                if (res)
+                // Once the wait ends, the serial number below tells whether the channel answered.
+                bool waited = await Program.Sleep(Settings.PeakCanCommandTimeout);
+                if (waited)
                 {
                     GetPeakCanChannel(i).Checked = false;
                     // A null serial number means no pack data arrived for this channel, so it is

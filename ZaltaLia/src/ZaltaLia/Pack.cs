@@ -64,7 +64,7 @@ namespace ZaltaLia
         /// MaxTimeBetweenDischargeCharge, so replies are taken as pairs where only the first of
         /// each pair carries that value.
         /// </summary>
-        private int _1C2_6B_HitCount = 0;
+        private int _6B_HitCount = 0;
 
         public MessageReceivedDelegate MessageReceived;
         public ReadDataStartedDelegate ReadDataStarted;
@@ -528,12 +528,12 @@ namespace ZaltaLia
                                         // Only even-numbered hits are taken, counted across all
                                         // BCMs and never reset, so the pairing shifts if one reply
                                         // is missed.
-                                        if (_1C2_6B_HitCount % 2 == 0)
+                                        if (_6B_HitCount % 2 == 0)
                                         {
                                             Bcms[message.ID].MaxTimeBetweenDischargeCharge = (uint)message.Data[3] + ((uint)message.Data[4] << 8) + ((uint)message.Data[5] << 16) + ((uint)message.Data[6] << 24);
                                         }
 
-                                        _1C2_6B_HitCount++;
+                                        _6B_HitCount++;
                                         break;
 
                                     case 0x6C:
@@ -1721,12 +1721,12 @@ namespace ZaltaLia
                             break;
 
                         case 0x6B:
-                            if (_1C2_6B_HitCount % 2 == 0)
+                            if (_6B_HitCount % 2 == 0)
                             {
                                 Bcms[message.ID].MaxTimeBetweenDischargeCharge = (uint)message.Data[3] + ((uint)message.Data[4] << 8) + ((uint)message.Data[5] << 16) + ((uint)message.Data[6] << 24);
                             }
 
-                            _1C2_6B_HitCount++;
+                            _6B_HitCount++;
                             break;
 
                         case 0x6C:

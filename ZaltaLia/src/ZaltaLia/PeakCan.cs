@@ -537,8 +537,8 @@ namespace ZaltaLia
                         data = new byte[dlc];
                         ReadFull(data, dlc);
                     }
-                    int ieod = stream.ReadByte();
-                    if (ieod < 0)
+                    int endOfFrame = stream.ReadByte();
+                    if (endOfFrame < 0)
                     {
                         throw new EndOfStreamException();
                     }

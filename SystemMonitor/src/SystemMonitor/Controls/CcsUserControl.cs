@@ -203,7 +203,7 @@ namespace SystemMonitor.Controls {
         }
         #endregion
 
-        public void OnCcsCommandCompleted2(byte responseCode) {
+        public void OnCcsCommandCompletedShowFirmware(byte responseCode) {
             BeginInvoke((Action)(() => {
 
                 txtFirmware.Text = Extensions.ToFirmwareString(Program.Pack.Ccses[CcsId].FirmwareVersion);

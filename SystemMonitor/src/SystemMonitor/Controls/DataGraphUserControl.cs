@@ -30,11 +30,11 @@ namespace SystemMonitor.Controls
 
             //Se If Correct BCM is Selected
             Program.Pack.WriteToCan("getBcmSpecs", (ulong)Convert.ToUInt32(Program.Pack.CanBus.isExternalCAN));
-            var isReplyRecieved = await Program.Sleep(Settings.PeakCanCommandTimeout);
+            var waited = await Program.Sleep(Settings.PeakCanCommandTimeout);
 
-            // The plot starts only if the BCM answered in time and reported a serial number for
+            // After the wait, the plot starts only if the BCM has reported a serial number for
             // the current id.
-            if(isReplyRecieved == true && Program.Pack.Bcms[Program.Pack.CurrentBcmId].SerialNo != null)
+            if(waited == true && Program.Pack.Bcms[Program.Pack.CurrentBcmId].SerialNo != null)
             {
                 Globals.CyclerGraph.Plot(null);
                 Globals.IsGraphRunning = true;

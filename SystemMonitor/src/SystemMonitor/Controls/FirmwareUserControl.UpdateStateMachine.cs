@@ -569,7 +569,7 @@ namespace SystemMonitor.Controls
 
                         if (Program.Pack.CurrentBcmId != BcmId)
                         {
-                            Program.Pack.ChangeId(ChangeId, BcmId);
+                            Program.Pack.ChangeId(SpareBcmId, BcmId);
                         }
 
                         // A brief settle time after any id change, before the read-back starts.

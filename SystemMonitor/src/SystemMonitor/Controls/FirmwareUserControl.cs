@@ -24,7 +24,7 @@ namespace SystemMonitor.Controls
         /// </summary>
         private int _RestoreMesaageInterval => (int)nudRestroeMessageInterval.Value;
         private uint BcmId = 0x1c2;
-        private uint ChangeId = 0x1ff;
+        private uint SpareBcmId = 0x1ff;
         private uint ExternalCANNodeID = 127;
         private string _Old_FW_Ver
         {
@@ -136,7 +136,7 @@ namespace SystemMonitor.Controls
 
         /// <summary>
         /// Frees bus address 0x1C2 for the update: if that module reports on BcmId, it is moved to
-        /// ChangeId (0x1FF) and the method waits until BcmId goes quiet. Returns false when the
+        /// SpareBcmId (0x1FF) and the method waits until BcmId goes quiet. Returns false when the
         /// user aborts or 0x1FF is already in use; true lets the update go on.
         /// </summary>
         private bool IdCheck()
@@ -160,13 +160,13 @@ namespace SystemMonitor.Controls
             }
             // Refuses to move a module to 0x1FF when 0x1FF is already reporting within 5 seconds,
             // since two modules would then share that address.
-            if (Program.Pack.CanBus.MessageTracker.MessageFlowing(ChangeId, TimeSpan.FromSeconds(5)))
+            if (Program.Pack.CanBus.MessageTracker.MessageFlowing(SpareBcmId, TimeSpan.FromSeconds(5)))
             {
                 MessageBox.Show("Could not find expected Can Ids on Bus found 0x1FF instead. Please check for missing Id.", Settings.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
-            Program.Pack.ChangeId(BcmId, ChangeId);
+            Program.Pack.ChangeId(BcmId, SpareBcmId);
             // Gives the module 2 seconds to take its new Id before the bus is checked for 0x1C2
             // again; a shorter wait could see old traffic and raise the warning for no reason.
             Helpers.Sleep(2000);
@@ -211,7 +211,7 @@ namespace SystemMonitor.Controls
                 MessageBox.Show("Bcm 1C2 is currently reporting. Please change to a different Id in order to proceed.", Settings.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            Program.Pack.ChangeId(ChangeId, BcmId);
+            Program.Pack.ChangeId(SpareBcmId, BcmId);
         }
     }
 }
