@@ -23,7 +23,8 @@ namespace SystemMonitor.Controls
 
         private void ShuntsUserControl_Load(object sender, EventArgs e)
         {
-            // The handler is unsubscribed when this control is disposed, so the Bms does not keep it reachable.
+            // The handler is unsubscribed when this control is disposed, so the Bms does not keep
+            // it reachable.
             Bms.CommandCompletedDelegate bmsCommandCompletedHandler = (byte responseCode) => OnBmsCommandCompleted(Program.Pack.Bmses[controlId], responseCode);
             Bms subscribedBms = Program.Pack.Bmses[controlId];
             subscribedBms.CommandCompleted += bmsCommandCompletedHandler;
