@@ -3,14 +3,14 @@ namespace DataModels
 	using LinqToDB.Mapping;
 
 	/// <summary>
-	/// Stored in the database as the MapValue text, not as a number, so renaming members is safe
-	/// but changing the strings is not.
+	/// Stored in the database as the MapValue number, which fits the tinyint(1) status column, so
+	/// renaming members is safe but changing the numbers is not.
 	/// </summary>
 	public enum LogStatus
 	{
-		[MapValue(Value = "New")]        New,
-		[MapValue(Value = "InProgress")] InProgress,
-		[MapValue(Value = "Pending")]    Pending,
-		[MapValue(Value = "Processed")]  Processed,
+		[MapValue(Value = 0)] New,
+		[MapValue(Value = 1)] InProgress,
+		[MapValue(Value = 2)] Pending,
+		[MapValue(Value = 3)] Processed,
 	}
 }
