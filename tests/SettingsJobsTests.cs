@@ -591,6 +591,24 @@ namespace Tests
             // MainForm's button159 only asks for the histograms again; the charts add the replies.
             ReadAndFeed(() => Click(_App.Form, "button159"));
             Assert.True(_App.WaitFor(() => Points(currentTemperature, "zgcCurrentHistogram") == "0:16 5:32 0:16 5:32 0:16 5:32"));
+
+            // Replies that come while the UI thread is busy (as when it paints the charts shown)
+            // reach the charts' lists only once the UI thread takes them.
+            using (Show("tpCellVoltageHistograms"))
+            {
+                string Lists() => Points(cellVoltage, "zgCell1") + " | " + Points(soc, "zgcSocHistogram", 0) + " | " +
+                    Points(soc, "zgcLast50SocHistogram", 0) + " | " + Points(currentTemperature, "zgcCurrentHistogram");
+                string before = Lists();
+                Assert.Equal(before, _App.Ui(() =>
+                {
+                    _App.Feed("< 1C2 01 07 00 09 00 00 00 38", "< 1C2 00 0A 00 30 00 00 00 3B",
+                        "< 1C2 00 02 00 1E 00 00 00 43", "< 1C2 00 01 00 20 00 00 00 39");
+                    System.Threading.Thread.Sleep(1000);
+                    return Lists();
+                }));
+                Assert.True(_App.WaitFor(() => Points(currentTemperature, "zgcCurrentHistogram").EndsWith("5:32 5:32")));
+                Assert.NotEqual(before, Lists());
+            }
         }
 
         [Fact]

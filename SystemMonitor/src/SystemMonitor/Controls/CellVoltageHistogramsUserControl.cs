@@ -61,13 +61,13 @@ namespace SystemMonitor.Controls
             // First throws if no chart Tag matches Item1, so cell numbers outside 1 to 12 fail
             // here.
             ZedGraphControl zgc = panel1.Controls.OfType<ZedGraphControl>().Where(c => Convert.ToInt32(c.Tag) == element.Item1).First();
-            // X is the bin index times 0.2, so bin 7 is plotted at 1.4 V. Item1 picks the chart by
-            // its Tag number, Item3 is the count.
-            _PointPairLists[zgc.Tag].Add(new PointPair(element.Item2 * 0.2, element.Item3));
-            // ItemAdded may be raised off the UI thread, so the redraw is marshalled with Invoke.
-            // The list itself is filled before that call, on the raising thread.
+            // ItemAdded may be raised off the UI thread, so the list update and the redraw are
+            // marshalled with Invoke.
             this.Invoke((Action)(() =>
             {              
+                // X is the bin index times 0.2, so bin 7 is plotted at 1.4 V. Item1 picks the chart
+                // by its Tag number, Item3 is the count.
+                _PointPairLists[zgc.Tag].Add(new PointPair(element.Item2 * 0.2, element.Item3));
                 zgc.AxisChange();
                 zgc.Refresh();
             }));

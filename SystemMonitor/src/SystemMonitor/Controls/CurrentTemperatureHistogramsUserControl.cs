@@ -57,10 +57,10 @@ namespace SystemMonitor.Controls
         {
             // The sender carries the point as (current, count).
             Tuple<int, uint> item = (Tuple<int, uint>)sender;
-            CurrentPointPairList.Add(new PointPair(item.Item1, item.Item2));
 
             this.BeginInvoke((Action)(() =>
             {
+                CurrentPointPairList.Add(new PointPair(item.Item1, item.Item2));
                 zgcCurrentHistogram.AxisChange();
                 zgcCurrentHistogram.Refresh();
             }));
@@ -70,10 +70,10 @@ namespace SystemMonitor.Controls
         {
             // The sender carries the point as (temperature, count).
             Tuple<int, uint> item = (Tuple<int, uint>)sender;
-            TemperaturePointPairList.Add(new PointPair(item.Item1, item.Item2));
 
             this.BeginInvoke((Action)(() =>
             {
+                TemperaturePointPairList.Add(new PointPair(item.Item1, item.Item2));
                 zgcTemperatureHistogram.AxisChange();
                 zgcTemperatureHistogram.Refresh();
             }));

@@ -83,12 +83,12 @@ namespace SystemMonitor.Controls
             // The sender carries the point as (X, count). Any other sender type throws
             // InvalidCastException here.
             Tuple<int, uint> item = (Tuple<int, uint>)sender;
-            SocChargePointPairList.Add(new PointPair(item.Item1, item.Item2));
 
-            // The list is changed on the caller's thread. Only the redraw is posted to the UI
-            // thread, and the caller does not wait for it.
+            // The list update and the redraw are posted to the UI thread, and the caller does not
+            // wait for them.
             this.BeginInvoke((Action)(() =>
             {
+                SocChargePointPairList.Add(new PointPair(item.Item1, item.Item2));
                 zgcSocHistogram.AxisChange();
                 zgcSocHistogram.Refresh();
             }));
@@ -97,10 +97,10 @@ namespace SystemMonitor.Controls
         public void OnSocDischargeHistogramItemAdded(object sender, EventArgs e)
         {
             Tuple<int, uint> item = (Tuple<int, uint>)sender;
-            SocDischargePointPairList.Add(new PointPair(item.Item1, item.Item2));
 
             this.BeginInvoke((Action)(() =>
             {
+                SocDischargePointPairList.Add(new PointPair(item.Item1, item.Item2));
                 zgcSocHistogram.AxisChange();
                 zgcSocHistogram.Refresh();
             }));
@@ -109,16 +109,17 @@ namespace SystemMonitor.Controls
         public void OnLast50ChargeHistogramItemAdded(object sender, EventArgs e)
         {
             Tuple<int, uint> item = (Tuple<int, uint>)sender;
-            Last50SocChargePointPairList.Add(new PointPair(item.Item1, item.Item2));
-
-            int index = Last50SocChargePointPairList.Count - 1;
-            PointPair point = Last50SocChargePointPairList[index];
-            // Depth of discharge is the complement of the reported SOC; for example, SOC 30 plots
-            // as DOD 70. Only the DOD lists are drawn. The raw SOC lists are kept to derive them.
-            Last50DepthOfChargePointPairList.Add(new PointPair(point.X, 100 - point.Y));
 
             this.BeginInvoke((Action)(() =>
             {
+                Last50SocChargePointPairList.Add(new PointPair(item.Item1, item.Item2));
+
+                int index = Last50SocChargePointPairList.Count - 1;
+                PointPair point = Last50SocChargePointPairList[index];
+                // Depth of discharge is the complement of the reported SOC; for example, SOC 30
+                // plots as DOD 70. Only the DOD lists are drawn. The raw SOC lists are kept to
+                // derive them.
+                Last50DepthOfChargePointPairList.Add(new PointPair(point.X, 100 - point.Y));
                 zgcLast50SocHistogram.AxisChange();
                 zgcLast50SocHistogram.Refresh();
             }));
@@ -127,14 +128,14 @@ namespace SystemMonitor.Controls
         public void OnLast50DischargeHistogramItemAdded(object sender, EventArgs e)
         {
             Tuple<int, uint> item = (Tuple<int, uint>)sender;
-            Last50SocDischargePointPairList.Add(new PointPair(item.Item1, item.Item2));
-
-            int index = Last50SocDischargePointPairList.Count - 1;
-            PointPair point = Last50SocDischargePointPairList[index];
-            Last50DepthOfDischargePointPairList.Add(new PointPair(point.X, 100 - point.Y));
 
             this.BeginInvoke((Action)(() =>
             {
+                Last50SocDischargePointPairList.Add(new PointPair(item.Item1, item.Item2));
+
+                int index = Last50SocDischargePointPairList.Count - 1;
+                PointPair point = Last50SocDischargePointPairList[index];
+                Last50DepthOfDischargePointPairList.Add(new PointPair(point.X, 100 - point.Y));
                 zgcLast50SocHistogram.AxisChange();
                 zgcLast50SocHistogram.Refresh();
             }));
