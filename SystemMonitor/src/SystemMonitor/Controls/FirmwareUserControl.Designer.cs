@@ -547,6 +547,9 @@ namespace SystemMonitor.Controls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.Controls.Add(this.chbFactory);
             this.Controls.Add(this.chbInternalBDI);
+            this.Controls.Add(this.cbxFirmwares);
+            this.Controls.Add(this.btnUpdateFirmware);
+            this.Controls.Add(this.btnCancelUpdateFirmware);
             this.Controls.Add(this.gbFirmware);
             this.Controls.Add(this.gbRestoreSettings);
             this.Controls.Add(this.chbRestoreHistograms);
@@ -560,9 +563,6 @@ namespace SystemMonitor.Controls
             this.Controls.Add(this.btnRestoreSettings);
             this.Controls.Add(this.cobSettingsFiles);
             this.Controls.Add(this.btnReset1FF);
-            this.Controls.Add(this.cbxFirmwares);
-            this.Controls.Add(this.btnUpdateFirmware);
-            this.Controls.Add(this.btnCancelUpdateFirmware);
             this.Controls.Add(this.dgvFirmwareUpdate);
             this.Name = "FirmwareUserControl";
             this.Size = new System.Drawing.Size(419, 480);
