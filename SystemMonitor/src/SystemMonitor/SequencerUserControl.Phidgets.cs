@@ -238,7 +238,6 @@ namespace SystemMonitor
             Program.PhidgetManager.Manager.Attach += new AttachEventHandler(Manager_Attach);
             Program.PhidgetManager.Manager.Detach += new DetachEventHandler(Manager_Detach);
             Program.PhidgetManager.Manager.Error += new ErrorEventHandler(Manager_Error);
-            Program.PhidgetManager.Manager.open();
 
             try
             {
@@ -259,6 +258,7 @@ namespace SystemMonitor
             {
                 MessageBox.Show(pe.ToString());
             }
+            Program.PhidgetManager.Manager.open();
 
             _BmsUiTimer = new System.Timers.Timer(Settings.UiUpdateInterval);
             _BmsUiTimer.Elapsed += new ElapsedEventHandler(OnBmsUiTimerTick);
