@@ -223,6 +223,12 @@ namespace SystemMonitor
                       : (decimal) Program.Pack.Bcms[Program.Pack.CurrentBcmId].StateOfCharge >= nudStateOfChargeStart.Value
                           ? PrechargerState.ChargeTillImpedance1
                           : PrechargerState.DetermineState;
+          // Entering at ChargeTillDone skips PauseForImpedance3, so the balance wait is loaded here.
+          if (_State == PrechargerState.ChargeTillDone)
+          {
+            _TimerRepeat = Helpers.TimerRepeat(PrechargerTimer.Interval, Settings.PrechargerPauseForBalanceTime);
+          }
+
           break;
         case PrechargerState.ChargeTillImpedance1:
           // _ContactorState counts ticks within a state and is reset to 0 on every transition. The
